@@ -20,14 +20,14 @@ namespace Parser
         /// <param name="xmlFile">XML file</param>
         public static void exportToHTML( String fileContent, String xmlFile, String htmlSavePath )
         {
-            // Every '\r' and every '\n' becomes a full NewLine, so "a\r\nb" becomes "a" + NewLine
-            // + NewLine + "b".
+            // Every '\r' and every '\n' becomes "\r\n", the line end that the token loop below
+            // looks for, so "a\r\nb" becomes "a\r\n\r\nb".
             char[] chars = fileContent.ToCharArray();
             fileContent = "";
             foreach( char ch in chars )
             {
                 if( ch == '\r' || ch == '\n' )
-                    fileContent += System.Environment.NewLine;
+                    fileContent += "\r\n";
                 else
                     fileContent += ch;
             }

@@ -133,14 +133,14 @@ namespace Parser
         public static string exportToRTF(String fileContent, String xmlFile)
         {
 
-            // Each '\r' and each '\n' becomes a NewLine, so "\r\n" turns into two NewLines before
-            // parsing.
+            // Each '\r' and each '\n' becomes "\r\n", the line end that the token loop below looks
+            // for, so "\r\n" turns into two line ends before parsing.
             char[] chars = fileContent.ToCharArray();
             fileContent = "";
             foreach( char ch in chars )
             {
                 if( ch == '\r' || ch == '\n' )
-                    fileContent += System.Environment.NewLine;
+                    fileContent += "\r\n";
                 else
                     fileContent += ch;
             }

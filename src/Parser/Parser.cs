@@ -165,7 +165,7 @@ namespace Parser
 									else if(m_arrKeywords.Contains(strTemp.Trim()))
 									{
 										arrTokenList.Add(new kovKeywords(strTemp.Trim()));
-										arrTokenList.Add(new kovString(Environment.NewLine));
+										arrTokenList.Add(new kovString("\r\n"));
 									}
 									else
 									{

@@ -460,7 +460,6 @@ namespace iCode_Library.NET
 																					   this.mnuTopEditSelectAll,
 																					   this.mnuEditSeperator3});
 			this.mnuTopEdit.Text = "&Edit";
-			this.mnuTopEdit.Visible = false;
 			// 
 			// mnuTopEditUndo
 			// 
@@ -759,6 +758,7 @@ namespace iCode_Library.NET
 			// 
 			// splitterTop
 			// 
+			this.splitterTop.Dock = System.Windows.Forms.DockStyle.Top;
 			this.splitterTop.Enabled = false;
 			this.splitterTop.Location = new System.Drawing.Point(0, 22);
 			this.splitterTop.Name = "splitterTop";
@@ -909,7 +909,7 @@ namespace iCode_Library.NET
 			// 
 			this.panelCodeExplorer.Controls.AddRange(new System.Windows.Forms.Control[] {
 																							 this.tabCodeExplorer});
-			this.panelCodeExplorer.Dock = System.Windows.Forms.DockStyle.Left;
+			this.panelCodeExplorer.Dock = System.Windows.Forms.DockStyle.Fill;
 			this.panelCodeExplorer.Location = new System.Drawing.Point(0, 25);
 			this.panelCodeExplorer.Name = "panelCodeExplorer";
 			this.panelCodeExplorer.Size = new System.Drawing.Size(264, 416);
@@ -920,7 +920,7 @@ namespace iCode_Library.NET
 			this.tabCodeExplorer.Controls.AddRange(new System.Windows.Forms.Control[] {
 																						  this.tabCodeExplorerCode,
 																						  this.tabCodeExplorerSearch});
-			this.tabCodeExplorer.Dock = System.Windows.Forms.DockStyle.Bottom;
+			this.tabCodeExplorer.Dock = System.Windows.Forms.DockStyle.Fill;
 			this.tabCodeExplorer.ImageList = this.imageListCodeExplorer;
 			this.tabCodeExplorer.Location = new System.Drawing.Point(0, 26);
 			this.tabCodeExplorer.Name = "tabCodeExplorer";
@@ -943,6 +943,7 @@ namespace iCode_Library.NET
 			// 
 			this.treeViewCodeExplorer.AllowDrop = true;
 			this.treeViewCodeExplorer.BorderStyle = System.Windows.Forms.BorderStyle.None;
+			this.treeViewCodeExplorer.ContextMenu = this.mnuTreeView;
 			this.treeViewCodeExplorer.Cursor = System.Windows.Forms.Cursors.Arrow;
 			this.treeViewCodeExplorer.Dock = System.Windows.Forms.DockStyle.Fill;
 			this.treeViewCodeExplorer.FullRowSelect = true;
@@ -967,6 +968,7 @@ namespace iCode_Library.NET
 			this.treeViewCodeExplorer.AfterExpand += new System.Windows.Forms.TreeViewEventHandler(this.treeViewCodeExplorer_AfterExpand);
 			this.treeViewCodeExplorer.MouseDown += new System.Windows.Forms.MouseEventHandler(this.treeViewCodeExplorer_MouseDown);
 			this.treeViewCodeExplorer.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.treeViewCodeExplorer_KeyPress);
+			this.treeViewCodeExplorer.MouseEnter += new System.EventHandler(this.treeViewCodeExplorer_MouseEnter);
 			// 
 			// tabCodeExplorerSearch
 			// 
@@ -979,6 +981,7 @@ namespace iCode_Library.NET
 			// panelCodeExplorer2
 			// 
 			this.panelCodeExplorer2.Controls.AddRange(new System.Windows.Forms.Control[] {
+																							 this.panelCodeExplorer,
 																							 this.splitterCodeAndCategorySeperator,
 																							 this.tvCode,
 																							 this.PanelCodeExplorerTop,
@@ -991,6 +994,7 @@ namespace iCode_Library.NET
 			// 
 			// splitterCodeAndCategorySeperator
 			// 
+			this.splitterCodeAndCategorySeperator.Dock = System.Windows.Forms.DockStyle.Bottom;
 			this.splitterCodeAndCategorySeperator.Location = new System.Drawing.Point(0, 170);
 			this.splitterCodeAndCategorySeperator.Name = "splitterCodeAndCategorySeperator";
 			this.splitterCodeAndCategorySeperator.Size = new System.Drawing.Size(264, 3);
@@ -1017,7 +1021,6 @@ namespace iCode_Library.NET
 			this.tvCode.DragOver += new System.Windows.Forms.DragEventHandler(this.treeViewCodeExplorer_DragOver);
 			this.tvCode.ItemDrag += new System.Windows.Forms.ItemDragEventHandler(this.tvCode_ItemDrag);
 			this.tvCode.BeforeLabelEdit += new System.Windows.Forms.NodeLabelEditEventHandler(this.treeViewCodeExplorer_BeforeLabelEdit);
-			this.tvCode.AfterLabelEdit += new System.Windows.Forms.NodeLabelEditEventHandler(this.treeViewCodeExplorer_AfterLabelEdit);
 			this.tvCode.DragEnter += new System.Windows.Forms.DragEventHandler(this.treeViewCodeExplorer_DragEnter);
 			this.tvCode.KeyDown += new System.Windows.Forms.KeyEventHandler(this.tvCode_KeyDown);
 			this.tvCode.DragDrop += new System.Windows.Forms.DragEventHandler(this.treeViewCodeExplorer_DragDrop);
@@ -1287,7 +1290,7 @@ namespace iCode_Library.NET
 			this.panelSearch.Dock = System.Windows.Forms.DockStyle.Right;
 			this.panelSearch.Location = new System.Drawing.Point(888, 0);
 			this.panelSearch.Name = "panelSearch";
-			this.panelSearch.Size = new System.Drawing.Size(8, 150);
+			this.panelSearch.Size = new System.Drawing.Size(480, 150);
 			this.panelSearch.TabIndex = 0;
 			// 
 			// panelSerach
@@ -1297,12 +1300,12 @@ namespace iCode_Library.NET
 			this.panelSerach.Dock = System.Windows.Forms.DockStyle.Left;
 			this.panelSerach.Location = new System.Drawing.Point(0, 0);
 			this.panelSerach.Name = "panelSerach";
-			this.panelSerach.Size = new System.Drawing.Size(8, 92);
+			this.panelSerach.Size = new System.Drawing.Size(254, 92);
 			this.panelSerach.TabIndex = 13;
 			// 
 			// txtSearch
 			// 
-			this.txtSearch.Location = new System.Drawing.Point(-198, 65);
+			this.txtSearch.Location = new System.Drawing.Point(4, 65);
 			this.txtSearch.Name = "txtSearch";
 			this.txtSearch.Size = new System.Drawing.Size(245, 20);
 			this.txtSearch.TabIndex = 2;
@@ -1592,6 +1595,7 @@ namespace iCode_Library.NET
 			this.txtKeywords.Size = new System.Drawing.Size(496, 30);
 			this.txtKeywords.TabIndex = 2;
 			this.txtKeywords.Text = "";
+			this.txtKeywords.TextChanged += new System.EventHandler(this.txtKeywords_TextChanged);
 			// 
 			// txtCodeVersion
 			// 
@@ -1602,6 +1606,7 @@ namespace iCode_Library.NET
 			this.txtCodeVersion.Size = new System.Drawing.Size(248, 13);
 			this.txtCodeVersion.TabIndex = 21;
 			this.txtCodeVersion.Text = "0";
+			this.txtCodeVersion.TextChanged += new System.EventHandler(this.txtCodeVersion_TextChanged);
 			// 
 			// txtCodeTitle
 			// 
@@ -1612,6 +1617,7 @@ namespace iCode_Library.NET
 			this.txtCodeTitle.Size = new System.Drawing.Size(496, 13);
 			this.txtCodeTitle.TabIndex = 0;
 			this.txtCodeTitle.Text = "";
+			this.txtCodeTitle.TextChanged += new System.EventHandler(this.txtCodeTitle_TextChanged);
 			// 
 			// label8
 			// 
@@ -1764,6 +1770,7 @@ namespace iCode_Library.NET
 			this.txtDescription.Size = new System.Drawing.Size(496, 30);
 			this.txtDescription.TabIndex = 1;
 			this.txtDescription.Text = "";
+			this.txtDescription.TextChanged += new System.EventHandler(this.txtDescription_TextChanged);
 			// 
 			// tabExampleCode
 			// 
@@ -1828,6 +1835,7 @@ namespace iCode_Library.NET
 			this.listViewAttachments.SmallImageList = this.imageListTVCodeExplorer;
 			this.listViewAttachments.TabIndex = 2;
 			this.listViewAttachments.View = System.Windows.Forms.View.Details;
+			this.listViewAttachments.MouseDown += new System.Windows.Forms.MouseEventHandler(this.listViewAttachments_MouseDown);
 			// 
 			// columnHeaderFileName
 			// 
@@ -1874,7 +1882,7 @@ namespace iCode_Library.NET
 																		  this.splitterBottom,
 																		  this.panelBottomSearchAndBookmarks,
 																		  this.splitterMiddle,
-																		  this.panelCodeExplorer,
+																		  this.panelCodeExplorer2,
 																		  this.splitterTop,
 																		  this.statusBar,
 																		  this.toolBarTop});
@@ -4243,10 +4251,10 @@ namespace iCode_Library.NET
 							rtxtSyntax.Redo();
 						}
 						break;
-					case 7:	// preferences
+					case 9:	// preferences
 						myForms.frmPreferencesForm.ShowDialog();
 						break;
-					case 8: // delete
+					case 10: // delete
 						if(tvCode.SelectedNode != null)
 						{
 							deleteCode(Convert.ToInt16(tvCode.SelectedNode.Tag));
@@ -4256,10 +4264,10 @@ namespace iCode_Library.NET
 							MessageBox.Show("Select a code you want to delete", "No Code Selected", MessageBoxButtons.OK, MessageBoxIcon.Warning);
 						}
 						break;
-					case 9: // show/hide code explorer
+					case 11: // show/hide code explorer
 						showHideCodeExplorer();
 						break;
-					case 11:
+					case 12:
 						try
 						{
 							TreeNode gctn = this.tvCode.SelectedNode;
@@ -4281,19 +4289,19 @@ namespace iCode_Library.NET
 							MessageBox.Show("You must select a code before you can export to html", "Select Code First", MessageBoxButtons.OK, MessageBoxIcon.Error);
 						}
 						break;
-					case 12:	// left indentation of text
+					case 7:	// left indentation of text
 						rtxtSyntax.Text				= indentTextLeft(rtxtSyntax.Lines);
 						break;
-					case 13:	// right indentation of text
+					case 8:	// right indentation of text
 						rtxtSyntax.Text				= indentTextRight(rtxtSyntax.Lines);
 						break;
-					case 14: // export to xml
+					case 13: // export to xml
 						saveToXML();
 						break;
-					case 15: // import from xml
+					case 14: // import from xml
 						importFromXML();
 						break;
-					case 16: // plus opacity
+					case 15: // opacity--
 						// Each step lowers opacity by 0.05 and stops once it reaches 0.50. From
 						// 1.0 it takes ten clicks to reach 0.50.
 						if(this.Opacity <= 0.50)
@@ -4305,12 +4313,12 @@ namespace iCode_Library.NET
 							this.Opacity			-= 0.05;
 						}
 						break;
-					case 17: // minus opacity
+					case 16: // opacity++
 						// Form.Opacity does not go above 1.0, so clicks past full opacity have no
 						// effect.
 						this.Opacity			+= 0.05;
 						break;
-					case 18:
+					case 17:
 						{
 							string iPath = GlobalStuff.ProgramDirectory + "\\iCodeLibrary.chm";
 							
@@ -4837,7 +4845,7 @@ namespace iCode_Library.NET
 		private void mnuToolsCompactDB_Click(object sender, System.EventArgs e)
 		{
 			// The folder path ends with a backslash, and the file name is passed separately.
-			compactAccess2000DB(GlobalStuff.ProgramDirectory + "\\DB\\","iCodeLibrary.mdb");
+			compactAccess2000DB(GlobalStuff.ProgramDirectory + "\\DB\\","iCodeLibrary.MDB");
 		}
 	}
 }

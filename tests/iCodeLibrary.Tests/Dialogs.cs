@@ -1,0 +1,70 @@
+using System;
+using System.Collections.Generic;
+using System.Reflection;
+using System.Windows.Forms;
+
+namespace iCodeLibrary.Tests
+{
+	/// <summary>
+	/// Answers the message boxes and common dialogs that the program opens while it lives: each
+	/// message box's text is kept and the box answered with Answer; a common dialog is handed to
+	/// Fill and then closed with OK, or with Cancel when Fill is not set.
+	/// </summary>
+	public class Dialogs : IDisposable
+	{
+		public List<string> Messages = new List<string>();
+		public DialogResult Answer = DialogResult.Yes;
+		public Action<CommonDialog> Fill;
+		private Timer m_timer = new Timer();
+
+		public Dialogs()
+		{
+			m_timer.Interval = 50;
+			m_timer.Tick += new EventHandler(answer);
+			m_timer.Start();
+		}
+
+		private void answer(object sender, EventArgs e)
+		{
+			foreach(Form form in new List<Form>(System.Linq.Enumerable.Cast<Form>(Application.OpenForms)))
+			{
+				if(!form.Visible)
+					continue;
+				Type type = form.GetType();
+				if(type.Name == "MessageBoxForm")
+				{
+					Messages.Add((string)type.GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form));
+					// A box without the chosen button still closes; the program sees OK.
+					form.DialogResult = Answer;
+				}
+				else if(type.Name == "DialogForm")
+				{
+					CommonDialog dialog = (CommonDialog)type.GetField("owner", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+					if(Fill != null)
+						Fill(dialog);
+					form.DialogResult = Fill == null ? DialogResult.Cancel : DialogResult.OK;
+				}
+			}
+		}
+
+		/// <summary>
+		/// Runs the message loop until the condition holds or five seconds pass
+		/// </summary>
+		public static bool WaitFor(Func<bool> condition)
+		{
+			DateTime end = DateTime.Now.AddSeconds(5);
+			while(!condition() && DateTime.Now < end)
+			{
+				Application.DoEvents();
+				System.Threading.Thread.Sleep(20);
+			}
+			return condition();
+		}
+
+		public void Dispose()
+		{
+			m_timer.Stop();
+			m_timer.Dispose();
+		}
+	}
+}
