@@ -50,6 +50,64 @@ namespace iCodeLibrary.Tests
 			return (T)owner.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
 		}
 
+		/// <summary>
+		/// Raises a control's event through its protected On... method, as the control does
+		/// </summary>
+		public static void Raise(Control control, string onEvent, EventArgs arguments)
+		{
+			Type type = control.GetType();
+			while(type.GetMethod(onEvent, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.DeclaredOnly) == null)
+				type = type.BaseType;
+			type.GetMethod(onEvent, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.DeclaredOnly).Invoke(control, new object[] { arguments });
+			Application.DoEvents();
+		}
+
+		/// <summary>
+		/// Clicks the toolbar button with that text or tooltip
+		/// </summary>
+		public static void Click(ToolBar toolBar, string text)
+		{
+			foreach(ToolBarButton button in toolBar.Buttons)
+			{
+				if(button.Text == text || button.ToolTipText == text)
+					Raise(toolBar, "OnButtonClick", new ToolBarButtonClickEventArgs(button));
+			}
+		}
+
+		/// <summary>
+		/// Gives a node a new label, as the user's edit of it does
+		/// </summary>
+		public static void Rename(TreeView tree, TreeNode node, string label)
+		{
+			node.EndEdit(true);
+			Raise(tree, "OnBeforeLabelEdit", new NodeLabelEditEventArgs(node));
+			Raise(tree, "OnAfterLabelEdit", new NodeLabelEditEventArgs(node, label));
+			node.Text = label;
+		}
+
+		/// <summary>
+		/// Presses the mouse on a node and drops it on another, as a drag in the tree does
+		/// </summary>
+		public static void Drag(TreeView from, TreeNode node, TreeView to, TreeNode target)
+		{
+			System.Drawing.Point press = pointOf(from, node);
+			Raise(from, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, press.X, press.Y, 0));
+			System.Drawing.Point drop = to.PointToScreen(pointOf(to, target));
+			Raise(to, "OnDragDrop", new DragEventArgs(new DataObject(DataFormats.Text, node.ToString()), 0, drop.X, drop.Y, DragDropEffects.Move, DragDropEffects.Move));
+		}
+
+		/// <summary>
+		/// A point of the tree where the node is found (Mono's node bounds lag behind a change)
+		/// </summary>
+		private static System.Drawing.Point pointOf(TreeView tree, TreeNode node)
+		{
+			for(int y = 1; y < tree.ClientSize.Height; y += 4)
+				for(int x = 1; x < tree.ClientSize.Width; x += 8)
+					if(tree.GetNodeAt(x, y) == node)
+						return new System.Drawing.Point(x, y);
+			throw new InvalidOperationException("node not shown: " + node.Text);
+		}
+
 		public static object Call(object owner, string method, params object[] arguments)
 		{
 			return owner.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic, null, Array.ConvertAll(arguments, a => a.GetType()), null).Invoke(owner, arguments);

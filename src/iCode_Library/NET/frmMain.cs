@@ -3008,7 +3008,7 @@ namespace iCode_Library.NET
 
 					if(objBusinessEngine.deleteCodeCategory(categoryID))
 					{
-						treeViewCodeExplorer.Nodes.Remove(tempNode);
+						tempNode.Remove();
 						disableXMLFunctionality();
 						tvCode.Nodes.Clear();
 						treeViewCodeExplorer.Update();

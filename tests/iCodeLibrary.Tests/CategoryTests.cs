@@ -1,0 +1,75 @@
+using System.Data;
+using System.IO;
+using System.Windows.Forms;
+using iCode_Library.NET;
+using Xunit;
+
+namespace iCodeLibrary.Tests
+{
+	public class CategoryTests
+	{
+		private static DataRowCollection subCategories(int parentID)
+		{
+			return new BusinessEngine().getSubCategories(parentID).Tables[0].Rows;
+		}
+
+		[Fact]
+		public void CategoriesAreAddedRenamedMovedAndDeleted()
+		{
+			using(Dialogs dialogs = new Dialogs())
+			{
+				Form main = Library.Start();
+				TreeView tree = Library.Get<TreeView>(main, "treeViewCodeExplorer");
+				ToolBar toolBar = Library.Get<ToolBar>(main, "toolBarCodeExplorer");
+				TreeNode root = tree.Nodes[0];
+
+				tree.SelectedNode = root;
+				Library.Click(toolBar, "Create New Category");
+				TreeNode languages = root.LastNode;
+				Library.Rename(tree, languages, "Languages");
+				tree.SelectedNode = languages;
+				Library.Get<MenuItem>(main, "mnuTreeViewAddCategory").PerformClick();
+				TreeNode csharp = languages.LastNode;
+				Library.Rename(tree, csharp, "C#");
+
+				Assert.Equal("Languages", subCategories(0)[0]["CategoryTitle"]);
+				Assert.Equal("C#", subCategories(1)[0]["CategoryTitle"]);
+
+				// a category moves by a drag, but never into its own child
+				Library.Drag(tree, languages, tree, csharp);
+				Assert.Contains("You cannot move a parent category into its child", dialogs.Messages);
+				Library.Drag(tree, csharp, tree, root);
+				Assert.Equal(2, subCategories(0).Count);
+				Assert.Same(root, csharp.Parent);
+
+				tree.SelectedNode = languages;
+				Library.Raise(tree, "OnKeyDown", new KeyEventArgs(Keys.Delete));
+				Assert.Equal("C#", subCategories(0)[0]["CategoryTitle"]);
+				Assert.Equal(1, root.Nodes.Count);
+				main.Dispose();
+			}
+		}
+
+		[Fact]
+		public void DeletingTheRootClearsTheLibraryAndItsAttachments()
+		{
+			using(Dialogs dialogs = new Dialogs())
+			{
+				Form main = Library.Start();
+				TreeView tree = Library.Get<TreeView>(main, "treeViewCodeExplorer");
+				tree.SelectedNode = tree.Nodes[0];
+				Library.Click(Library.Get<ToolBar>(main, "toolBarCodeExplorer"), "Create New Category");
+				Directory.CreateDirectory(Path.Combine(Library.Folder, "Attachments/1"));
+
+				tree.SelectedNode = tree.Nodes[0];
+				Library.Get<MenuItem>(main, "mnuTreeViewDeleteCategory").PerformClick();
+
+				Assert.Contains("Are you sure you want to clear the database??", dialogs.Messages);
+				Assert.Empty(subCategories(0));
+				Assert.Empty(Directory.GetDirectories(Path.Combine(Library.Folder, "Attachments")));
+				Assert.Empty(tree.Nodes[0].Nodes);
+				main.Dispose();
+			}
+		}
+	}
+}
