@@ -34,11 +34,14 @@ namespace iCodeLibrary.Tests
 		}
 
 		/// <summary>
-		/// Starts the main window on a fresh library, as the splash screen does
+		/// Starts the main window on a fresh library holding these authors, as the splash screen
+		/// does
 		/// </summary>
-		public static frmMain Start()
+		public static frmMain Start(params string[] authors)
 		{
 			Reset();
+			foreach(string author in authors)
+				new Author().addAuthor(author, author + "@example.org", "http://example.org/" + author);
 			frmMain main = new CMyForms().frmMainForm;
 			main.Show();
 			Application.DoEvents();
@@ -106,6 +109,34 @@ namespace iCodeLibrary.Tests
 					if(tree.GetNodeAt(x, y) == node)
 						return new System.Drawing.Point(x, y);
 			throw new InvalidOperationException("node not shown: " + node.Text);
+		}
+
+		/// <summary>
+		/// Adds a category under the root with the code explorer's toolbar and selects it
+		/// </summary>
+		public static TreeNode AddCategory(Form main, string title)
+		{
+			TreeView tree = Get<TreeView>(main, "treeViewCodeExplorer");
+			tree.SelectedNode = tree.Nodes[0];
+			Click(Get<ToolBar>(main, "toolBarCodeExplorer"), "Create New Category");
+			TreeNode category = tree.Nodes[0].LastNode;
+			Rename(tree, category, title);
+			tree.SelectedNode = category;
+			return category;
+		}
+
+		/// <summary>
+		/// Writes a new snippet with the toolbar and saves it under the selected category
+		/// </summary>
+		public static void NewSnippet(Form main, string title, string code, Action beforeSave = null)
+		{
+			ToolBar toolBar = Get<ToolBar>(main, "toolBarTop");
+			Click(toolBar, "New");
+			Get<TextBox>(main, "txtCodeTitle").Text = title;
+			Get<RichTextBox>(main, "rtxtSyntax").Text = code;
+			if(beforeSave != null)
+				beforeSave();
+			Click(toolBar, "Save");
 		}
 
 		public static object Call(object owner, string method, params object[] arguments)
