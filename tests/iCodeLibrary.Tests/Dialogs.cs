@@ -8,16 +8,16 @@ namespace iCodeLibrary.Tests
 	/// <summary>
 	/// Answers the message boxes and common dialogs that the program opens while it lives: each
 	/// message box's text is kept and the box answered with Answer; a common dialog is handed to
-	/// Fill and then closed with OK, or with Cancel when Fill is not set; once the form Expect is
-	/// shown, Act runs and the form is closed.
+	/// Fill and then closed with OK, or with Cancel when Fill is not set; once a form that Expect
+	/// accepts is shown, Act runs on it and the form is closed if it is still open.
 	/// </summary>
 	public class Dialogs : IDisposable
 	{
 		public List<string> Messages = new List<string>();
 		public DialogResult Answer = DialogResult.Yes;
 		public Action<CommonDialog> Fill;
-		public Form Expect;
-		public Action Act;
+		public Predicate<Form> Expect;
+		public Action<Form> Act;
 		private Timer m_timer = new Timer();
 
 		public Dialogs()
@@ -33,13 +33,18 @@ namespace iCodeLibrary.Tests
 			{
 				if(!form.Visible)
 					continue;
-				if(form == Expect && Act != null)
+				if(Act != null && Expect(form))
 				{
 					// run from the message loop, so that this timer goes on answering the act's
 					// own dialogs
-					Action act = Act;
+					Action<Form> act = Act;
 					Act = null;
-					form.BeginInvoke(new MethodInvoker(() => { act(); form.Close(); }));
+					form.BeginInvoke(new MethodInvoker(() =>
+					{
+						act(form);
+						if(!form.IsDisposed)
+							form.Close();
+					}));
 				}
 				Type type = form.GetType();
 				if(type.Name == "MessageBoxForm")

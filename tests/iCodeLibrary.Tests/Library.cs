@@ -17,6 +17,7 @@ namespace iCodeLibrary.Tests
 	{
 		public static readonly string Shipped = AppDomain.CurrentDomain.BaseDirectory;
 		public static readonly string Folder = Path.Combine(Path.GetTempPath(), "iCodeLibraryTests" + System.Diagnostics.Process.GetCurrentProcess().Id);
+		public static readonly string Opened = Path.Combine(Folder, "opened.txt");
 
 		/// <summary>
 		/// Lays a fresh copy of the shipped database and settings, with no attachments
@@ -31,6 +32,12 @@ namespace iCodeLibrary.Tests
 			File.Copy(Path.Combine(Shipped, "settings.xml"), Path.Combine(Folder, "settings.xml"));
 			File.Copy(Path.Combine(Shipped, "iCodeLibrary.chm"), Path.Combine(Folder, "iCodeLibrary.chm"));
 			Environment.CurrentDirectory = Folder;
+			// the desktop's opener, which notes what it is asked to open
+			Directory.CreateDirectory(Path.Combine(Folder, "desktop"));
+			File.WriteAllText(Path.Combine(Folder, "desktop/xdg-open"), "#!/bin/sh\necho \"$1\" >> " + Opened + "\n");
+			System.Diagnostics.Process.Start("chmod", "+x " + Path.Combine(Folder, "desktop/xdg-open")).WaitForExit();
+			if(!Environment.GetEnvironmentVariable("PATH").StartsWith(Path.Combine(Folder, "desktop")))
+				Environment.SetEnvironmentVariable("PATH", Path.Combine(Folder, "desktop") + ":" + Environment.GetEnvironmentVariable("PATH"));
 		}
 
 		/// <summary>

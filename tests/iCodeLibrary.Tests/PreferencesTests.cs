@@ -13,8 +13,8 @@ namespace iCodeLibrary.Tests
 		private static void inPreferences(Form main, Dialogs dialogs, System.Action<Form> work)
 		{
 			Form preferences = Library.Get<CMyForms>(main, "myForms").frmPreferencesForm;
-			dialogs.Expect = preferences;
-			dialogs.Act = () => work(preferences);
+			dialogs.Expect = form => form == preferences;
+			dialogs.Act = work;
 			Library.Get<MenuItem>(main, "mnuTopToolsPreferences").PerformClick();
 			Assert.True(Dialogs.WaitFor(() => !preferences.Visible));
 			Library.Raise(main, "OnActivated", System.EventArgs.Empty);
