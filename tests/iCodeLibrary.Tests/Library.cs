@@ -6,9 +6,21 @@ using iCode_Library.NET;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
+[assembly: TestCollectionOrderer("iCodeLibrary.Tests.ExitLast", "iCodeLibrary.Tests")]
 
 namespace iCodeLibrary.Tests
 {
+	/// <summary>
+	/// Runs ExitTests after all the others
+	/// </summary>
+	public class ExitLast : Xunit.ITestCollectionOrderer
+	{
+		public System.Collections.Generic.IEnumerable<Xunit.Abstractions.ITestCollection> OrderTestCollections(System.Collections.Generic.IEnumerable<Xunit.Abstractions.ITestCollection> collections)
+		{
+			return System.Linq.Enumerable.OrderBy(collections, collection => collection.DisplayName.EndsWith("ExitTests"));
+		}
+	}
+
 	/// <summary>
 	/// The program reads everything from the current folder, as it does when started from its
 	/// output folder: tests run in a folder holding a copy of the shipped library.
@@ -49,6 +61,14 @@ namespace iCodeLibrary.Tests
 			Reset();
 			foreach(string author in authors)
 				new Author().addAuthor(author, author + "@example.org", "http://example.org/" + author);
+			return Open();
+		}
+
+		/// <summary>
+		/// Starts the main window on the library as it stands
+		/// </summary>
+		public static frmMain Open()
+		{
 			frmMain main = new CMyForms().frmMainForm;
 			main.Show();
 			Application.DoEvents();
