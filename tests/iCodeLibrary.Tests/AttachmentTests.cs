@@ -1,5 +1,4 @@
 using System.IO;
-using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -7,16 +6,6 @@ namespace iCodeLibrary.Tests
 {
 	public class AttachmentTests
 	{
-		/// <summary>
-		/// Answers the open file dialog with these files, as its Open button does
-		/// </summary>
-		private static void choose(CommonDialog dialog, params string[] files)
-		{
-			typeof(FileDialog).GetField("fileNames", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(dialog, files);
-			// Mono's dialog takes any other close for Cancel
-			typeof(FileDialog).GetField("disable_form_closed_event", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(dialog, true);
-		}
-
 		private static string write(string name, int size)
 		{
 			string path = Path.Combine(Library.Folder, name);
@@ -38,7 +27,7 @@ namespace iCodeLibrary.Tests
 				Library.Get<TabControl>(main, "tabCodeArea").SelectedTab = Library.Get<TabPage>(main, "tabAttachments2");
 
 				// a new snippet's files are copied when it is saved
-				dialogs.Fill = dialog => choose(dialog, readme, notes);
+				dialogs.Fill = dialog => Dialogs.ChooseFiles(dialog, readme, notes);
 				Library.NewSnippet(main, "Hello", "class Hello {}", () =>
 				{
 					Library.Get<MenuItem>(main, "mnulistViewAttachmentsAddFiles").PerformClick();
@@ -50,7 +39,7 @@ namespace iCodeLibrary.Tests
 				// a saved snippet's files are copied at once and listed with their sizes
 				list.SelectedNode = list.Nodes[0];
 				Assert.Contains(System.Linq.Enumerable.Cast<ListViewItem>(attachments.Items), item => item.Text == "readme.txt" && item.SubItems[1].Text == "2,500");
-				dialogs.Fill = dialog => choose(dialog, later);
+				dialogs.Fill = dialog => Dialogs.ChooseFiles(dialog, later);
 				Library.Get<MenuItem>(main, "mnulistViewAttachmentsAddFiles").PerformClick();
 				Assert.True(File.Exists(Path.Combine(attached, "1/later.txt")));
 

@@ -64,6 +64,16 @@ namespace iCodeLibrary.Tests
 		}
 
 		/// <summary>
+		/// Answers an open file dialog with these files, as its Open button does
+		/// </summary>
+		public static void ChooseFiles(CommonDialog dialog, params string[] files)
+		{
+			typeof(FileDialog).GetField("fileNames", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(dialog, files);
+			// Mono's dialog takes any other close for Cancel
+			typeof(FileDialog).GetField("disable_form_closed_event", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(dialog, true);
+		}
+
+		/// <summary>
 		/// Runs the message loop until the condition holds or five seconds pass
 		/// </summary>
 		public static bool WaitFor(Func<bool> condition)

@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using System.Reflection;
 using System.Windows.Forms;
 using iCode_Library.NET;
 using Xunit;
@@ -62,11 +61,7 @@ namespace iCodeLibrary.Tests
 				Assert.Equal("C#", myXML.getXMLNodeFromXMLFile(exported, "ICodeLibraryCode", "Language"));
 				Assert.Equal(chosen + "/", File.ReadAllText(Library.Opened).Trim());
 
-				dialogs.Fill = dialog =>
-				{
-					typeof(FileDialog).GetField("fileNames", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(dialog, new[] { exported });
-					typeof(FileDialog).GetField("disable_form_closed_event", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(dialog, true);
-				};
+				dialogs.Fill = dialog => Dialogs.ChooseFiles(dialog, exported);
 				Library.Click(Library.Get<ToolBar>(main, "toolBarTop"), "Import From XML");
 				Assert.Equal("Swap", Library.Get<TextBox>(main, "txtCodeTitle").Text);
 				Assert.Equal("swap", Library.Get<TextBox>(main, "txtKeywords").Text);
