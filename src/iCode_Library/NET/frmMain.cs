@@ -4386,7 +4386,9 @@ namespace iCode_Library.NET
 			saveSearchSettings();
 			saveApplicationSettings();
 
-			// Application.Exit also closes any open secondary forms.
+			// Application.Exit also closes any open secondary forms. It raises Closing on this form
+			// again, so the handler comes off first and the exit does not run back into it.
+			this.Closing -= new System.ComponentModel.CancelEventHandler(this.frmMain_Closing);
 			Application.Exit();
 		}
 

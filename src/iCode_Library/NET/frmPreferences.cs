@@ -8,7 +8,7 @@ namespace iCode_Library.NET
 {
 	/// <summary>
 	/// Preferences: the authors, the default author and the syntax editor's font and background
-	/// colour. CMyForms keeps one instance, so closing only hides it.
+	/// colour. CMyForms keeps one instance, which is shown as a dialog, so closing only hides it.
 	/// </summary>
 	public class frmPreferences : System.Windows.Forms.Form
 	{
@@ -242,7 +242,6 @@ namespace iCode_Library.NET
 			this.ShowInTaskbar = false;
 			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
 			this.Text = "Preferences";
-			this.Closing += new System.ComponentModel.CancelEventHandler(this.frmPreferences_Closing);
 			this.Load += new System.EventHandler(this.frmPreferences_Load);
 			this.grpAuthors.ResumeLayout(false);
 			this.grpSyntaxEditor.ResumeLayout(false);
@@ -254,15 +253,6 @@ namespace iCode_Library.NET
 		private void frmPreferences_Load(object sender, System.EventArgs e)
 		{
 			loadAuthors();
-		}
-
-		/// <summary>
-		/// Hiding instead of closing keeps the one instance that CMyForms holds.
-		/// </summary>
-		private void frmPreferences_Closing(object sender, System.ComponentModel.CancelEventArgs e)
-		{
-			e.Cancel = true;
-			this.Hide();
 		}
 
 		/// <summary>
