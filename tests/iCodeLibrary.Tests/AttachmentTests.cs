@@ -49,6 +49,8 @@ namespace iCodeLibrary.Tests
 				Library.Get<MenuItem>(main, "mnulistViewAttachmentsSaveFiles").PerformClick();
 				Assert.Equal(3, Directory.GetFiles(folder).Length);
 
+				Library.Raise(attachments, "OnMouseDown", new MouseEventArgs(MouseButtons.Right, 1, 5, 5, 0));
+				Assert.True(Library.Get<MenuItem>(main, "mnulistViewAttachmentsDeleteFiles").Enabled);
 				Library.Get<MenuItem>(main, "mnulistViewAttachmentsDeleteFiles").PerformClick();
 				Assert.Empty(attachments.Items);
 				Assert.False(Directory.Exists(Path.Combine(attached, "1")));

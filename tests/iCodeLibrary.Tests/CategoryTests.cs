@@ -27,6 +27,10 @@ namespace iCodeLibrary.Tests
 				Library.Click(toolBar, "Create New Category");
 				TreeNode languages = root.LastNode;
 				Library.Rename(tree, languages, "Languages");
+				// the category tree's own menu, with its category items enabled
+				Library.Raise(tree, "OnMouseEnter", System.EventArgs.Empty);
+				Assert.Same(Library.Get<ContextMenu>(main, "mnuTreeView"), tree.ContextMenu);
+				Assert.True(Library.Get<MenuItem>(main, "mnuTreeViewAddCategory").Enabled);
 				tree.SelectedNode = languages;
 				Library.Get<MenuItem>(main, "mnuTreeViewAddCategory").PerformClick();
 				TreeNode csharp = languages.LastNode;
@@ -45,7 +49,7 @@ namespace iCodeLibrary.Tests
 				tree.SelectedNode = languages;
 				Library.Raise(tree, "OnKeyDown", new KeyEventArgs(Keys.Delete));
 				Assert.Equal("C#", subCategories(0)[0]["CategoryTitle"]);
-				Assert.Equal(1, root.Nodes.Count);
+				Assert.Single(root.Nodes);
 				main.Dispose();
 			}
 		}

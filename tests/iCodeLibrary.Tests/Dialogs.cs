@@ -50,7 +50,7 @@ namespace iCodeLibrary.Tests
 				if(type.Name == "MessageBoxForm")
 				{
 					Messages.Add((string)type.GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form));
-					// A box without the chosen button still closes; the program sees OK.
+					// a box without that button closes all the same, returning Answer
 					form.DialogResult = Answer;
 				}
 				else if(type.Name == "DialogForm")

@@ -109,7 +109,8 @@ namespace iCodeLibrary.Tests
 		/// </summary>
 		public static void Rename(TreeView tree, TreeNode node, string label)
 		{
-			node.EndEdit(true);
+			if(node.IsEditing)
+				node.EndEdit(true);
 			Raise(tree, "OnBeforeLabelEdit", new NodeLabelEditEventArgs(node));
 			Raise(tree, "OnAfterLabelEdit", new NodeLabelEditEventArgs(node, label));
 			node.Text = label;

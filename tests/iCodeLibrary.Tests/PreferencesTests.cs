@@ -53,7 +53,7 @@ namespace iCodeLibrary.Tests
 				Assert.Contains("Author Robert has been modified successfuly", dialogs.Messages);
 				Assert.Contains("Author Ann has been Deleted successfuly", dialogs.Messages);
 				ComboBox authors = Library.Get<ComboBox>(main, "cboAuthors");
-				Assert.Equal(1, authors.Items.Count);
+				Assert.Single(authors.Items);
 				Assert.Equal("Robert", authors.Text);
 				Assert.Empty(new BusinessEngine().getAllCodes(1).Tables[0].Rows);
 

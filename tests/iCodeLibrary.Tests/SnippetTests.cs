@@ -25,6 +25,10 @@ namespace iCodeLibrary.Tests
 				Assert.Equal("Hello", list.Nodes[0].Text);
 				Assert.Equal("Swap", list.Nodes[1].Text);
 
+				// a snippet's label edit renames no category
+				Library.Rename(list, list.Nodes[0], "Renamed");
+				Assert.Equal("Other", new BusinessEngine().getSubCategories(0).Tables[0].Rows[0]["CategoryTitle"]);
+
 				// opening a snippet fills the fields; a changed title alone marks it changed
 				list.SelectedNode = list.Nodes[0];
 				Assert.Equal("class Hello {}", Library.Get<RichTextBox>(main, "rtxtSyntax").Text);
@@ -37,7 +41,7 @@ namespace iCodeLibrary.Tests
 				Assert.Equal("Hello World", hello["CodeTitle"]);
 
 				Library.Drag(list, list.Nodes[1], tree, other);
-				Assert.Equal(1, list.Nodes.Count);
+				Assert.Single(list.Nodes);
 				Assert.Equal(1, new BusinessEngine().getAllCodes(1).Tables[0].Rows.Count);
 
 				list.SelectedNode = list.Nodes[0];
