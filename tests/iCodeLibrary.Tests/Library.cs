@@ -166,10 +166,5 @@ namespace iCodeLibrary.Tests
 				beforeSave();
 			Click(toolBar, "Save");
 		}
-
-		public static object Call(object owner, string method, params object[] arguments)
-		{
-			return owner.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic, null, Array.ConvertAll(arguments, a => a.GetType()), null).Invoke(owner, arguments);
-		}
 	}
 }
