@@ -51,6 +51,11 @@ namespace iCodeLibrary.Tests
 				string chosen = folder("xml");
 				dialogs.Fill = dialog => ((FolderBrowserDialog)dialog).SelectedPath = chosen;
 				dialogs.Expect = form => form is frmExportToXML;
+				// Cancel writes nothing and gives the main window back
+				dialogs.Act = form => Library.Get<Button>(form, "cmdCancel").PerformClick();
+				Library.Click(Library.Get<ToolBar>(main, "toolBarTop"), "Export To XML");
+				Assert.Empty(Directory.GetFiles(chosen));
+				Assert.True(main.Enabled);
 				dialogs.Act = form =>
 				{
 					Library.Get<TextBox>(form, "txtLanguage").Text = "C#";
@@ -60,6 +65,7 @@ namespace iCodeLibrary.Tests
 				string exported = Path.Combine(chosen, "Swap.xml");
 				Assert.Equal("C#", myXML.getXMLNodeFromXMLFile(exported, "ICodeLibraryCode", "Language"));
 				Assert.Equal(chosen + "/", File.ReadAllText(Library.Opened).Trim());
+				Assert.True(main.Enabled);
 
 				dialogs.Fill = dialog => Dialogs.ChooseFiles(dialog, exported);
 				Library.Click(Library.Get<ToolBar>(main, "toolBarTop"), "Import From XML");

@@ -168,15 +168,14 @@ namespace iCode_Library.NET
 			// Starting a folder path through the shell opens that folder in Explorer.
 			if(this.chkOpenFolder.Checked)
 				System.Diagnostics.Process.Start(result);
-			// Disposing closes the form and releases its controls, so this instance cannot be
-			// shown again.
-			this.Dispose();
+			// Closing ends the dialog and gives the main window back.
+			this.Close();
 		}
 
 		private void cmdCancel_Click(object sender, System.EventArgs e)
 		{
-			// Cancel closes and disposes the form without writing a file.
-			this.Dispose();
+			// Cancel closes the form without writing a file.
+			this.Close();
 		}
 
 		private void frmExportToXML_Load(object sender, System.EventArgs e)
