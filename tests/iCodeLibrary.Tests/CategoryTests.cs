@@ -45,6 +45,7 @@ namespace iCodeLibrary.Tests
 				Library.Drag(tree, csharp, tree, root);
 				Assert.Equal(2, subCategories(0).Count);
 				Assert.Same(root, csharp.Parent);
+				Assert.Empty(languages.Nodes);
 
 				tree.SelectedNode = languages;
 				Library.Raise(tree, "OnKeyDown", new KeyEventArgs(Keys.Delete));

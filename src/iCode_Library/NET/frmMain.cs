@@ -3623,7 +3623,7 @@ namespace iCode_Library.NET
 						if(!isNodeChild(destinationNode, sourceNode))
 						{
 							editCodeCategory(sourceNodeTag, destinationNodeTag);
-							treeViewCodeExplorer.Nodes.Remove(sourceNode);
+							sourceNode.Remove();
 							// The node is removed before it is re-added, because a TreeNode can
 							// belong to only one collection at a time.
 							destinationNode.Nodes.Add(sourceNode);
