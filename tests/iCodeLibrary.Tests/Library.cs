@@ -93,13 +93,13 @@ namespace iCodeLibrary.Tests
 		}
 
 		/// <summary>
-		/// Clicks the toolbar button with that text or tooltip
+		/// Clicks the toolbar button with that text or tooltip, if it is enabled, as the toolbar does
 		/// </summary>
 		public static void Click(ToolBar toolBar, string text)
 		{
 			foreach(ToolBarButton button in toolBar.Buttons)
 			{
-				if(button.Text == text || button.ToolTipText == text)
+				if((button.Text == text || button.ToolTipText == text) && button.Enabled)
 					Raise(toolBar, "OnButtonClick", new ToolBarButtonClickEventArgs(button));
 			}
 		}

@@ -647,6 +647,7 @@ namespace iCode_Library.NET
 			this.toolBarTop.Size = new System.Drawing.Size(896, 22);
 			this.toolBarTop.TabIndex = 2;
 			this.toolBarTop.ButtonClick += new System.Windows.Forms.ToolBarButtonClickEventHandler(this.toolBarTop_ButtonClick);
+			this.toolBarTop.Leave += new System.EventHandler(this.rtxtSyntax_Leave_1);
 			// 
 			// toolBarButtonNew
 			// 
@@ -4676,11 +4677,13 @@ namespace iCode_Library.NET
 		}
 
 		/// <summary>
-		/// disabling certain toolbar buttons and menus!
+		/// disabling certain toolbar buttons and menus! A click on the top tool bar takes the focus
+		/// first under Mono, so they stay enabled for that click until the tool bar is left too
 		/// </summary>
 		private void rtxtSyntax_Leave_1(object sender, System.EventArgs e)
 		{
-			disableToolbarButtons();
+			if(this.ActiveControl != toolBarTop)
+				disableToolbarButtons();
 		}
 
 		/// <summary>
