@@ -17,7 +17,6 @@ namespace iCodeLibrary.Tests
 			dialogs.Act = work;
 			Library.Get<MenuItem>(main, "mnuTopToolsPreferences").PerformClick();
 			Assert.True(Dialogs.WaitFor(() => !preferences.Visible));
-			Library.Raise(main, "OnActivated", System.EventArgs.Empty);
 		}
 
 		private static void select(Form preferences, string name)
@@ -31,8 +30,21 @@ namespace iCodeLibrary.Tests
 		{
 			using(Dialogs dialogs = new Dialogs())
 			{
-				Form main = Library.Start("Ann");
+				Form main = Library.Start();
 				Library.AddCategory(main, "C#");
+				ComboBox authors = Library.Get<ComboBox>(main, "cboAuthors");
+
+				// the first author reaches the open snippet as the dialog closes
+				Library.Click(Library.Get<ToolBar>(main, "toolBarTop"), "New");
+				inPreferences(main, dialogs, preferences =>
+				{
+					Library.Get<TextBox>(preferences, "txtName").Text = "Ann";
+					Library.Get<TextBox>(preferences, "txtEmail").Text = "ann@example.org";
+					Library.Get<Button>(preferences, "cmdAdd").PerformClick();
+				});
+				Assert.Equal("Ann", authors.Text);
+				Assert.Equal("ann@example.org", Library.Get<TextBox>(main, "txtEmail").Text);
+
 				Library.NewSnippet(main, "Ann's", "x++;");
 				inPreferences(main, dialogs, preferences =>
 				{
@@ -52,9 +64,10 @@ namespace iCodeLibrary.Tests
 				Assert.Contains("Author Bob has been added successfuly", dialogs.Messages);
 				Assert.Contains("Author Robert has been modified successfuly", dialogs.Messages);
 				Assert.Contains("Author Ann has been Deleted successfuly", dialogs.Messages);
-				ComboBox authors = Library.Get<ComboBox>(main, "cboAuthors");
 				Assert.Single(authors.Items);
 				Assert.Equal("Robert", authors.Text);
+				Assert.Equal("Robert", Library.Get<TextBox>(main, "txtName").Text);
+				Assert.DoesNotContain("Could not find default author", dialogs.Messages);
 				Assert.Empty(new BusinessEngine().getAllCodes(1).Tables[0].Rows);
 
 				// a new snippet is given the default author

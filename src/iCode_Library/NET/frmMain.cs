@@ -2079,9 +2079,9 @@ namespace iCode_Library.NET
 				// With no authors the combo stays unbound and the author text boxes stay empty.
 				if(ds.Tables[0].Rows.Count != 0)
 				{
-					cboAuthors.DataSource				= ds.Tables[0];
 					cboAuthors.ValueMember				= "AuthorID";
 					cboAuthors.DisplayMember			= "Name";
+					cboAuthors.DataSource				= ds.Tables[0];
 
 					// find the default author in the file and select that
 					int defaultAuthorID = Convert.ToInt16(myXML.getXMLNodeFromXMLFile(GlobalStuff.SettingsFile, "Author", "DefaultAuthorID"));
@@ -3817,6 +3817,7 @@ namespace iCode_Library.NET
 			try
 			{
 				myForms.frmPreferencesForm.ShowDialog();
+				frmMain_Activated(this, EventArgs.Empty);
 			}
 
 			catch(Exception error)
@@ -4254,6 +4255,7 @@ namespace iCode_Library.NET
 						break;
 					case 9:	// preferences
 						myForms.frmPreferencesForm.ShowDialog();
+						frmMain_Activated(this, EventArgs.Empty);
 						break;
 					case 10: // delete
 						if(tvCode.SelectedNode != null)
