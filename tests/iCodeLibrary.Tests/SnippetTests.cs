@@ -33,6 +33,7 @@ namespace iCodeLibrary.Tests
 				list.SelectedNode = list.Nodes[0];
 				Assert.Equal("class Hello {}", Library.Get<RichTextBox>(main, "rtxtSyntax").Text);
 				Assert.Equal("Ann", Library.Get<TextBox>(main, "txtName").Text);
+				Assert.Equal("Line Count 1", Library.Get<StatusBarPanel>(main, "statusBarPanelLineCount").Text);
 				Assert.False(Library.Get<bool>(main, "m_isCodeChanged"));
 				Library.Get<TextBox>(main, "txtCodeTitle").Text = "Hello World";
 				Assert.True(Library.Get<bool>(main, "m_isCodeChanged"));

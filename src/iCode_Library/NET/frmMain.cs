@@ -2405,7 +2405,7 @@ namespace iCode_Library.NET
 
 						statusBar.Panels[0].Text = "Code Title: "+ codeTitle;
 						// The line count comes from the text just loaded into rtxtSyntax.
-						statusBar.Panels[1].Text = "Line Count "+rtxtSyntax.Lines.Length;
+						statusBar.Panels[2].Text = "Line Count "+rtxtSyntax.Lines.Length;
 
 
 						// getting the attachments at the specified codeid folder
@@ -4251,6 +4251,7 @@ namespace iCode_Library.NET
 						if(rtxtSyntax.CanRedo)
 						{
 							rtxtSyntax.Redo();
+							rtxtSyntax.Invalidate();
 						}
 						break;
 					case 9:	// preferences
