@@ -4421,7 +4421,7 @@ namespace iCode_Library.NET
 			try
 			{
 				// The preferences dialog sets this flag, and the form re-reads its settings and
-				// authors when it regains focus.
+				// authors when it regains focus or the dialog returns.
 				if(GlobalStuff.IsSettingChanged)
 				{
 					loadApplicationSettings();
