@@ -92,7 +92,8 @@ namespace Parser
                 {
                     kovDelimeter tok = new kovDelimeter();
                     tok=(kovDelimeter)(parser.arrTokenList[i]);
-                    docContent = docContent + "<FONT COLOR = BLACK>" + tok.getValue() +"</FONT>";
+                    // Escaped as in text, so '<' and '>' are not read as tags.
+                    docContent = docContent + "<FONT COLOR = BLACK>" + tok.getValue().Replace("<","&lt;").Replace(">","&gt;") +"</FONT>";
                 }
 
                 else if (type == "Parser.kovComment"){

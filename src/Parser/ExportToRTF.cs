@@ -31,7 +31,7 @@ namespace Parser
             docContent += "{\\colortbl ;\\red0\\green0\\blue255;\\red128\\green128\\blue128;\\red0\\green128\\blue0;}";
             // \f0 selects Courier New from the font table. \fs20 is in half-points, so the text is
             // 10 pt.
-            docContent += "\\viewkind4\\uc1\\pard\\cf1\\lang1033\\f0\\fs20 ";
+            docContent += "\\viewkind4\\uc1\\pard\\cf0\\lang1033\\f0\\fs20 ";
             //loop thru token list
             for (int i = 0; i < parser.arrTokenList.Count; i++)
             {
@@ -150,7 +150,7 @@ namespace Parser
             //create the rtf string
             string docContent = "{\\rtf1\\ansi\\deff0{\\fonttbl{\\f0\\fnil\\fprq1\\fcharset0 Courier New;}{\\f1\\froman Tms Rmn;}}";
             docContent += "{\\colortbl ;\\red0\\green0\\blue255;\\red128\\green128\\blue128;\\red0\\green128\\blue0;}";
-            docContent += "\\viewkind4\\uc1\\pard\\cf1\\lang1033\\f0\\fs20 ";
+            docContent += "\\viewkind4\\uc1\\pard\\cf0\\lang1033\\f0\\fs20 ";
             //loop thru token list
             for (int i = 0; i < parser.arrTokenList.Count; i++)
             {

@@ -49,7 +49,7 @@ namespace Parser
 					{
 						arrTokenList.Add(new kovString("\t"));
 					}
-					if(arrChar[i] == ' ')     // if a character is a space then add it to the list of tokens.
+					else if(arrChar[i] == ' ')     // if a character is a space then add it to the list of tokens.
 					{
 						arrTokenList.Add(new kovString(" "));
 					}
@@ -127,7 +127,8 @@ namespace Parser
 											string strTmp = (i > 0 ? arrChar[i-1].ToString() : "") + arrChar[i].ToString();
 											strTemp += arrChar[i].ToString();
 											i++;
-											if(strTmp == m_multiLineCommentEndTag)
+											// The end tag must follow the start tag, so "/*/" does not close it.
+											if(strTemp.Length >= m_multiLineCommentStartTag.Length + m_multiLineCommentEndTag.Length && strTmp == m_multiLineCommentEndTag)
 											{
 												break;
 											}
@@ -154,8 +155,8 @@ namespace Parser
 								}
                                    
 								// A word ends at whitespace or a delimiter. The word is added
-								// first, then the ending character as a delimiter token, except
-								// for tabs.
+								// first, then the ending character as a delimiter token, or as a
+								// text token for a tab, as the tabs between words are.
 								if(arrChar[i]=='\n' || arrChar[i]=='\t' || arrChar[i]==' ' || this.isDelimiter(arrChar[i]))
 								{
 									if(m_arrKeywords.Contains(strTemp))
@@ -164,8 +165,9 @@ namespace Parser
 									}
 									else if(m_arrKeywords.Contains(strTemp.Trim()))
 									{
+										// What Trim took off is the '\r' of a CR LF line end.
 										arrTokenList.Add(new kovKeywords(strTemp.Trim()));
-										arrTokenList.Add(new kovString("\r\n"));
+										arrTokenList.Add(new kovString("\r"));
 									}
 									else
 									{
@@ -174,6 +176,10 @@ namespace Parser
 									if(arrChar[i]!='\t')
 									{
 										arrTokenList.Add(new kovDelimeter(arrChar[i].ToString()));
+									}
+									else
+									{
+										arrTokenList.Add(new kovString("\t"));
 									}
 									strTemp = "";
 									break;

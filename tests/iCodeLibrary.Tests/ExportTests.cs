@@ -88,6 +88,10 @@ namespace iCodeLibrary.Tests
 			Assert.Equal(4, rtf.Split(new[] { "\\par" + Environment.NewLine }, StringSplitOptions.None).Length - 1);
 			// parseFile takes the line ends as they are
 			Assert.Contains("\\cf3// swaps two values\r\\cf0\\par", Parser.ExportToRTF.parseFile(Code.Replace("\n", "\r\n"), syntax));
+			// a tab after a word stays, and a keyword at a CR LF line end ends its line once
+			string lines = Parser.ExportToRTF.parseFile("if\tx\r\nreturn\r\n", syntax);
+			Assert.Contains("\\cf1if\\cf0\\cf0\tx\r\\par", lines);
+			Assert.Contains("\\cf1return\\cf0\\cf0\r\\par", lines);
 		}
 	}
 }
