@@ -82,9 +82,9 @@ namespace System.Data.OleDb
 			return createCommand().ExecuteNonQuery();
 		}
 
-		public OleDbDataReader ExecuteReader()
+		public OleDbDataReader ExecuteReader(CommandBehavior behavior)
 		{
-			return new OleDbDataReader(createCommand().ExecuteReader());
+			return new OleDbDataReader(createCommand().ExecuteReader(behavior));
 		}
 
 		internal SqliteCommand createCommand()

@@ -76,5 +76,20 @@ namespace iCodeLibrary.Tests
 				main.Dispose();
 			}
 		}
+
+		[Fact]
+		public void AFailedCategoryInsertIsReportedAsAFailure()
+		{
+			using(Dialogs dialogs = new Dialogs())
+			{
+				Library.Reset();
+				Assert.True(new CodeEngine().addCodeCategory(1, 0, "C#"));
+				Assert.False(new CodeEngine().addCodeCategory(1, 0, "Again"));
+				File.Delete(Path.Combine(Library.Folder, "DB/iCodeLibrary.MDB"));
+				Assert.False(new BusinessEngine().addCodeCategory(0, "Lost"));
+				Assert.False(new BusinessEngine().addCodeCategory(0, "Lost", "csharp.xml"));
+				Assert.Contains("Could not add the category, make sure database is not corrupt or read-only", dialogs.Messages);
+			}
+		}
 	}
 }

@@ -16,6 +16,8 @@ namespace iCodeLibrary.Tests
 				Library.AddCategory(main, "C#");
 				Library.NewSnippet(main, "Hello", "class Hello {}");
 				Library.NewSnippet(main, "Swap", "int t = a;");
+				// a backup left by an earlier compact that failed
+				File.Copy(Path.Combine(Library.Folder, "DB/iCodeLibrary.MDB"), Path.Combine(Library.Folder, "DB/backup.mdb"));
 				Library.Get<MenuItem>(main, "mnuToolsCompactDB").PerformClick();
 				Assert.Contains("Compacting the database complete", dialogs.Messages);
 				Assert.Equal(new[] { "iCodeLibrary.MDB" }, System.Array.ConvertAll(Directory.GetFiles(Path.Combine(Library.Folder, "DB")), Path.GetFileName));

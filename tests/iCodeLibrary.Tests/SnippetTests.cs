@@ -54,6 +54,35 @@ namespace iCodeLibrary.Tests
 		}
 
 		[Fact]
+		public void AFractionalVersionIsSavedWhereTheDecimalSeparatorIsAComma()
+		{
+			System.Globalization.CultureInfo culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+			System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+			try
+			{
+				using(Dialogs dialogs = new Dialogs())
+				{
+					Form main = Library.Start("Ann");
+					TreeView list = Library.Get<TreeView>(main, "tvCode");
+					TextBox version = Library.Get<TextBox>(main, "txtCodeVersion");
+					Library.AddCategory(main, "C#");
+					Library.NewSnippet(main, "Half", "x++;", () => version.Text = "1,5");
+					Assert.Equal(1.5, (double)new BusinessEngine().getCode(1).Tables[0].Rows[0]["CodeVersion"]);
+
+					list.SelectedNode = list.Nodes[0];
+					version.Text = "2,5";
+					Library.Click(Library.Get<ToolBar>(main, "toolBarTop"), "Save");
+					Assert.Equal(2.5, (double)new BusinessEngine().getCode(1).Tables[0].Rows[0]["CodeVersion"]);
+					main.Dispose();
+				}
+			}
+			finally
+			{
+				System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+			}
+		}
+
+		[Fact]
 		public void ASnippetIsNotSavedWithoutACategory()
 		{
 			using(Dialogs dialogs = new Dialogs())

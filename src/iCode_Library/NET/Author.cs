@@ -82,15 +82,14 @@ namespace iCode_Library.NET
 			{
 				//DELETE ALL AUTHOR INFO FROM THE TABLE
 				SQL = "DELETE FROM Authors WHERE AuthorID = " + authorID;
-				// The author row is removed before that author's code rows, and neither result is
-				// checked, so the method returns true even when nothing was deleted.
-				objDBUtility.SQLExecute(SQL);
+				// The author row is removed before that author's code rows; a failed statement
+				// gives false.
+				if(!objDBUtility.SQLExecute(SQL))
+					return false;
 				
 				//DELETE ALL CODE ASSOCIATED WITH THIS AUTHOR
 				SQL = "DELETE FROM Code WHERE AuthorID = " + authorID;
-				objDBUtility.SQLExecute(SQL);
-
-				return true;
+				return objDBUtility.SQLExecute(SQL);
 			}
 			catch(Exception err)
 			{

@@ -260,10 +260,11 @@ namespace iCode_Library.NET
 			title = parseSQL(title);
 			syntaxFile = parseSQL(syntaxFile);
 
-			// The result is ignored and true is always returned. CodeEngine.addCodeCategory itself
-			// only returns false when an exception is thrown.
-			objCodeEngine.addCodeCategory(parentID, title, syntaxFile);
-
+			if(objCodeEngine.addCodeCategory(parentID, title, syntaxFile) == false)
+			{
+				MessageBox.Show("Could not add the category, make sure database is not corrupt or read-only", "Database Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+				return false;
+			}
 
 			return true;
 		}
@@ -286,7 +287,11 @@ namespace iCode_Library.NET
 			// The ID is taken as the highest existing ID plus one. If the lookup fails, this
 			// becomes 0, the root ID.
 			int codeCategoryID = getNextCodeCategoryID();
-			objCodeEngine.addCodeCategory(codeCategoryID, parentID, title);
+			if(objCodeEngine.addCodeCategory(codeCategoryID, parentID, title) == false)
+			{
+				MessageBox.Show("Could not add the category, make sure database is not corrupt or read-only", "Database Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+				return false;
+			}
 
 			return true;
 		}
@@ -588,9 +593,7 @@ namespace iCode_Library.NET
 				else
 				{
 					DataRow dr = ds.Tables[0].Rows[0];
-					// Convert.ToInt16 limits IDs to 32767. A highest ID of 32767 overflows, and
-					// the catch then returns 0.
-					return Convert.ToInt16(dr["CategoryID"]) + 1;
+					return Convert.ToInt32(dr["CategoryID"]) + 1;
 
 				}
 				
@@ -623,9 +626,9 @@ namespace iCode_Library.NET
 				{
 					
 					DataRow dr = ds.Tables[0].Rows[0];
-					// The same Int16 limit applies. For example, a highest CodeID of 41 gives 42,
-					// which also names that code's attachment folder.
-					return Convert.ToInt16(dr["CodeID"]) + 1;
+					// For example, a highest CodeID of 41 gives 42, which also names that code's
+					// attachment folder.
+					return Convert.ToInt32(dr["CodeID"]) + 1;
 
 				}
 				

@@ -148,10 +148,9 @@ namespace iCode_Library.NET
 				temp = temp + ", '"  + code + "'";
 				temp = temp + ", '"  + createdDate + "'";
 				temp = temp + ", '"  + codeExample + "'";
-				// A double concatenates using the current culture. Where the decimal separator is
-				// a comma, a value like 1.5 becomes "1,5", which changes the column count of the
-				// SQL.
-				temp = temp + ", " + codeVersion;
+				// Written with a point as the decimal separator whatever the culture, since a
+				// comma would add a column to the SQL.
+				temp = temp + ", " + codeVersion.ToString(System.Globalization.CultureInfo.InvariantCulture);
 				temp = temp + ", " + authorID;
 				temp = temp + ", '"  + description+ "'";
 				temp = temp + ",'"  + keywords + "')";
@@ -198,7 +197,7 @@ namespace iCode_Library.NET
 			SQL = "UPDATE Code set codeTitle = '" + codeTitle + "'";
 			SQL = SQL + ", code = '" + code + "'";
 			SQL = SQL + ", codeExample = '" + codeExample + "'";
-			SQL = SQL + ", codeVersion = " + codeVersion;
+			SQL = SQL + ", codeVersion = " + codeVersion.ToString(System.Globalization.CultureInfo.InvariantCulture);
 			SQL = SQL + ", authorID = " + authorID;
 			SQL = SQL + ", description = '" + description + "'";
 			SQL = SQL + ", keywords = '" + keywords + "'";
@@ -257,9 +256,7 @@ namespace iCode_Library.NET
 				SQL = SQL	 +  "'"  + title  +   "', ";
 				SQL = SQL	 +  "'"  + syntaxFile + "')";						
 
-				// The result of SQLExecute is ignored, so only an exception yields false.
-				objDBUtility.SQLExecute(SQL);
-				return true;
+				return objDBUtility.SQLExecute(SQL);
 			}
 			catch(Exception err)
 			{
@@ -282,8 +279,7 @@ namespace iCode_Library.NET
 				SQL = SQL + parentID + ", ";
 				SQL = SQL	 +  "'"  + title  +   "')";						
 
-				objDBUtility.SQLExecute(SQL);
-				return true;
+				return objDBUtility.SQLExecute(SQL);
 			}
 			catch(Exception err)
 			{
@@ -380,8 +376,7 @@ namespace iCode_Library.NET
 			// bare DELETE would not do.
 			foreach(DataRow dr in ds.Tables[0].Rows)
 			{
-				// CodeIDs above 32767 overflow Int16 here and end the method with an exception.
-				int codeID = Convert.ToInt16(dr["CodeID"]);
+				int codeID = Convert.ToInt32(dr["CodeID"]);
 				deleteCode(codeID);
 			}
 
@@ -397,7 +392,7 @@ namespace iCode_Library.NET
 			int tempCategoryID;
 			foreach(DataRow dr in ds.Tables[0].Rows)
 			{
-				tempCategoryID = Convert.ToInt16(dr["CategoryID"]);
+				tempCategoryID = Convert.ToInt32(dr["CategoryID"]);
 				
 				//DELETE SUB DIRECTORY IF ANY
 				deleteCodeCategory(tempCategoryID);

@@ -44,7 +44,8 @@ namespace iCode_Library.NET
 				String jroSourceString = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" +
 					dbDirectory + jroDBFile + ";Jet OLEDB:Engine Type=5";
 				
-				//COMPACT ACCESS 2000 DATABASE
+				//COMPACT ACCESS 2000 DATABASE, OVER A BACKUP LEFT BY A FAILED COMPACT
+				File.Delete(dbDirectory + jroDBFile);
 				jro.CompactDatabase(dbSourceString, jroSourceString);
 
 				//COPY BACKUP DATABASE ONTO ACTUAL

@@ -61,18 +61,19 @@ namespace iCode_Library.NET
         /// <returns>OleDbDataReader</returns>
         public OleDbDataReader SQLGetDataReader(String SQL)
         {
-            // The connection stays open here because the returned reader reads through it. A null
-            // return means the open or the query failed.
+            // The connection stays open here because the returned reader reads through it, and
+            // closing the reader closes it. A null return means the open or the query failed.
             try
             {
                 conn = new OleDbConnection(strDSN);
                 conn.Open();
                 OleDbCommand command = new OleDbCommand( SQL, conn);
-                OleDbDataReader  reader = command.ExecuteReader(); 
+                OleDbDataReader  reader = command.ExecuteReader(CommandBehavior.CloseConnection); 
                 return reader;
             }
             catch (Exception e)
             {
+                conn.Close();
                 return null;
             }
         }
@@ -102,6 +103,7 @@ namespace iCode_Library.NET
             catch (Exception e)
             {
                 // This method shows the error to the user before returning null.
+                conn.Close();
                 MessageBox.Show(e.Message);
                 return null;
             }
