@@ -22,19 +22,23 @@ namespace iCodeLibrary.Tests
 				TreeView list = Library.Get<TreeView>(main, "tvCode");
 				ListView attachments = Library.Get<ListView>(main, "listViewAttachments");
 				string attached = Path.Combine(Library.Folder, "Attachments");
-				string readme = write("readme.txt", 2500), notes = write("notes.txt", 1200), later = write("later.txt", 10);
+				string readme = write("readme.txt", 2500), notes = write("notes.txt", 1200), later = write("later.txt", 10), draft = write("draft.txt", 10);
 				Library.AddCategory(main, "C#");
 				Library.Get<TabControl>(main, "tabCodeArea").SelectedTab = Library.Get<TabPage>(main, "tabAttachments2");
 
 				// a new snippet's files are copied when it is saved
-				dialogs.Fill = dialog => Dialogs.ChooseFiles(dialog, readme, notes);
+				dialogs.Fill = dialog => Dialogs.ChooseFiles(dialog, readme, notes, draft);
 				Library.NewSnippet(main, "Hello", "class Hello {}", () =>
 				{
 					Library.Get<MenuItem>(main, "mnulistViewAttachmentsAddFiles").PerformClick();
 					Assert.Equal("2 KB", attachments.Items[0].SubItems[1].Text);
 					Assert.False(Directory.Exists(Path.Combine(attached, "1")));
+					// a file taken off the list before the save is not copied
+					attachments.Items[2].Selected = true;
+					Library.Get<MenuItem>(main, "mnulistViewAttachmentsDeleteFiles").PerformClick();
 				});
 				Assert.True(File.Exists(Path.Combine(attached, "1/readme.txt")) && File.Exists(Path.Combine(attached, "1/notes.txt")));
+				Assert.False(File.Exists(Path.Combine(attached, "1/draft.txt")));
 
 				// a saved snippet's files are copied at once and listed with their sizes
 				list.SelectedNode = list.Nodes[0];

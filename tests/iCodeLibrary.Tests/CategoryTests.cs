@@ -46,6 +46,9 @@ namespace iCodeLibrary.Tests
 				Assert.Equal(2, subCategories(0).Count);
 				Assert.Same(root, csharp.Parent);
 				Assert.Empty(languages.Nodes);
+				// a drag over the empty space below the nodes
+				System.Drawing.Point below = tree.PointToScreen(new System.Drawing.Point(5, tree.ClientSize.Height - 5));
+				Library.Raise(tree, "OnDragOver", new DragEventArgs(new DataObject(DataFormats.Text, "C#"), 0, below.X, below.Y, DragDropEffects.Move, DragDropEffects.Move));
 
 				tree.SelectedNode = languages;
 				Library.Raise(tree, "OnKeyDown", new KeyEventArgs(Keys.Delete));

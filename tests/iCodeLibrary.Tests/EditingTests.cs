@@ -39,12 +39,12 @@ namespace iCodeLibrary.Tests
 				Library.Click(toolBar, "Paste");
 				Assert.StartsWith("x;x", editor.Text);
 
-				editor.Text = "x;\n\ty;";
+				editor.Text = "x;\tz;\n\ty;";
 				Library.Click(toolBar, "Indent Right");
-				Assert.Equal(new[] { "\tx;", "\t\ty;" }, new[] { editor.Lines[0], editor.Lines[1] });
+				Assert.Equal(new[] { "\tx;\tz;", "\t\ty;" }, new[] { editor.Lines[0], editor.Lines[1] });
 				Library.Click(toolBar, "Indent Left");
 				Library.Click(toolBar, "Indent Left");
-				Assert.Equal(new[] { "x;", "y;" }, new[] { editor.Lines[0], editor.Lines[1] });
+				Assert.Equal(new[] { "x;\tz;", "y;" }, new[] { editor.Lines[0], editor.Lines[1] });
 				Library.Get<TreeView>(main, "treeViewCodeExplorer").Focus();
 				Assert.False(Library.Get<MenuItem>(main, "mnuTopEditCut").Enabled);
 

@@ -26,6 +26,11 @@ namespace iCodeLibrary.Tests
 				string chosen = folder("html");
 				dialogs.Fill = dialog => ((FolderBrowserDialog)dialog).SelectedPath = chosen;
 				Library.Click(Library.Get<ToolBar>(main, "toolBarTop"), "Export to HTML");
+				// a cancelled folder choice exports nothing, with no error
+				dialogs.Messages.Clear();
+				dialogs.Fill = null;
+				Library.Click(Library.Get<ToolBar>(main, "toolBarTop"), "Export to HTML");
+				Assert.Equal(new[] { "This feature works only for c# at this moment, continue?" }, dialogs.Messages.ToArray());
 
 				string page = File.ReadAllText(Path.Combine(chosen, "htmlVersion.htm"));
 				Assert.Contains("<FONT COLOR = GREEN>//&nbsp;swaps&nbsp;two&nbsp;values\r</FONT><BR>", page);
@@ -47,10 +52,14 @@ namespace iCodeLibrary.Tests
 			{
 				Form main = Library.Start("Ann");
 				Library.AddCategory(main, "C#");
-				Library.NewSnippet(main, "Swap", Code, () => Library.Get<TextBox>(main, "txtKeywords").Text = "swap");
+				Library.NewSnippet(main, "Swap/Sort", Code, () => Library.Get<TextBox>(main, "txtKeywords").Text = "swap");
 				string chosen = folder("xml");
-				dialogs.Fill = dialog => ((FolderBrowserDialog)dialog).SelectedPath = chosen;
 				dialogs.Expect = form => form is frmExportToXML;
+				// a cancelled folder choice writes nothing, not even in the current folder
+				dialogs.Act = form => Library.Get<Button>(form, "cmdExport").PerformClick();
+				Library.Click(Library.Get<ToolBar>(main, "toolBarTop"), "Export To XML");
+				Assert.False(File.Exists(Path.Combine(Library.Folder, "Swap_Sort.xml")));
+				dialogs.Fill = dialog => ((FolderBrowserDialog)dialog).SelectedPath = chosen;
 				// Cancel writes nothing and gives the main window back
 				dialogs.Act = form => Library.Get<Button>(form, "cmdCancel").PerformClick();
 				Library.Click(Library.Get<ToolBar>(main, "toolBarTop"), "Export To XML");
@@ -62,14 +71,18 @@ namespace iCodeLibrary.Tests
 					Library.Get<Button>(form, "cmdExport").PerformClick();
 				};
 				Library.Click(Library.Get<ToolBar>(main, "toolBarTop"), "Export To XML");
-				string exported = Path.Combine(chosen, "Swap.xml");
+				string exported = Path.Combine(chosen, "Swap_Sort.xml");
 				Assert.Equal("C#", myXML.getXMLNodeFromXMLFile(exported, "ICodeLibraryCode", "Language"));
 				Assert.Equal(chosen + "/", File.ReadAllText(Library.Opened).Trim());
 				Assert.True(main.Enabled);
 
+				// a cancelled file choice imports nothing
+				dialogs.Fill = null;
+				Library.Get<MenuItem>(main, "mnuToolsImportFromXML").PerformClick();
+				Assert.Equal("Swap/Sort", Library.Get<TextBox>(main, "txtCodeTitle").Text);
 				dialogs.Fill = dialog => Dialogs.ChooseFiles(dialog, exported);
 				Library.Click(Library.Get<ToolBar>(main, "toolBarTop"), "Import From XML");
-				Assert.Equal("Swap", Library.Get<TextBox>(main, "txtCodeTitle").Text);
+				Assert.Equal("Swap/Sort", Library.Get<TextBox>(main, "txtCodeTitle").Text);
 				Assert.Equal("swap", Library.Get<TextBox>(main, "txtKeywords").Text);
 				Library.Click(Library.Get<ToolBar>(main, "toolBarTop"), "Save");
 				Assert.Equal(2, Library.Get<TreeView>(main, "tvCode").Nodes.Count);

@@ -60,6 +60,31 @@ namespace iCodeLibrary.Tests
 		}
 
 		[Fact]
+		public void AttachmentsGoToTheOpenedResultAndTheDeleteKeyToTheSelectedCategory()
+		{
+			using(Dialogs dialogs = new Dialogs())
+			{
+				Form main = startWithSnippets();
+				TreeView list = Library.Get<TreeView>(main, "tvCode");
+				ListView results = Library.Get<ListView>(main, "listViewSearch");
+				list.SelectedNode = list.Nodes[1];
+				search(main, "greets");
+				results.Items[0].Selected = true;
+				Library.Raise(results, "OnDoubleClick", EventArgs.Empty);
+				dialogs.Fill = dialog => Dialogs.ChooseFiles(dialog, System.IO.Path.Combine(Library.Folder, "settings.xml"));
+				Library.Get<MenuItem>(main, "mnulistViewAttachmentsAddFiles").PerformClick();
+				Assert.True(System.IO.File.Exists(System.IO.Path.Combine(Library.Folder, "Attachments/1/settings.xml")));
+
+				TreeNode other = Library.AddCategory(main, "Other");
+				Library.Raise(results, "OnDoubleClick", EventArgs.Empty);
+				Library.Raise(Library.Get<TreeView>(main, "treeViewCodeExplorer"), "OnKeyDown", new KeyEventArgs(Keys.Delete));
+				Assert.Null(other.TreeView);
+				Assert.Equal(2, new BusinessEngine().getAllCodes(1).Tables[0].Rows.Count);
+				main.Dispose();
+			}
+		}
+
+		[Fact]
 		public void AnEmptyWordOrNoBoxIsRefused()
 		{
 			using(Dialogs dialogs = new Dialogs())

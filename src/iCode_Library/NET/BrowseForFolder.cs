@@ -1,3 +1,4 @@
+using System.Windows.Forms;
 using System.Windows.Forms.Design;
 using System.Drawing.Design;
 
@@ -28,15 +29,16 @@ namespace iCode_Library.NET
 		/// Show function displays the dialog, forcng the user to select the right folder. After the 
 		/// function is called, it returns a string type variable with a folder path d
 		/// </summary>
-		/// <returns>a string type variable with a folder path</returns>
+		/// <returns>a string type variable with a folder path, or "" if the dialog was cancelled</returns>
 		public string Show()
 		{
 			dirBrowser.Description = "Select Folder";
-			dirBrowser.ShowDialog();
+			// A cancelled dialog gives an empty string, so callers can tell it from a choice.
+			if(dirBrowser.ShowDialog() != DialogResult.OK)
+				return "";
 			
 			// A trailing backslash is always appended, so callers can join a file name straight
-			// on. If the dialog is cancelled, the result is just the previous path, or only "\\"
-			// when no folder was ever chosen.
+			// on.
 			return dirBrowser.DirectoryPath + "\\";
 		}
 

@@ -156,6 +156,9 @@ namespace iCode_Library.NET
 		{
 			BrowseForFolder bff = new BrowseForFolder();
 			String result = bff.Show();
+			// A cancelled folder dialog writes nothing and leaves this dialog open.
+			if(result == "")
+				return;
 
 			// The language is read from the text box at click time; every other field comes from
 			// construction.

@@ -2504,6 +2504,8 @@ namespace iCode_Library.NET
 					{
 						FileInfo fileInfo				= new FileInfo(file);
 						ListViewItem fileListView		= new ListViewItem(fileInfo.Name);
+						// The path, so that a new code's pending file can be taken off the list again
+						fileListView.Tag				= file;
 
 						// Integer division by 1000 truncates. A 2,500-byte file shows "2 KB", and
 						// anything under 1000 bytes formats to an empty number followed by " KB".
@@ -2529,13 +2531,13 @@ namespace iCode_Library.NET
 								// in which we store attachments, if this folder is not here then
 								// the program crahses
 
-								directory				= GlobalStuff.AttachmentsDirectory + tvCode.SelectedNode.Tag.ToString();
+								directory				= GlobalStuff.AttachmentsDirectory + m_codeID;
 								DirectoryInfo attDir	= new DirectoryInfo(directory);
 								if (!attDir.Exists)
 								{
 									attDir.Create(); // if it doesn't exist then create it
 								}
-								string copyFilePath		= GlobalStuff.AttachmentsDirectory + tvCode.SelectedNode.Tag.ToString()+"\\";
+								string copyFilePath		= GlobalStuff.AttachmentsDirectory + m_codeID +"\\";
 								// A file of the same name in the folder is overwritten.
 								fileInfo.CopyTo(copyFilePath + fileInfo.Name, true);
 							}
@@ -2581,18 +2583,19 @@ namespace iCode_Library.NET
 
 				if(confirmDelete				== DialogResult.Yes)
 				{
-					// For a new entry only the list row is removed. A queued path stays in
-					// arrAttachments, so saveCode still copies that file.
+					// For a new entry the list row and its queued path in arrAttachments are
+					// removed, so saveCode does not copy that file.
 					foreach(ListViewItem file in listViewAttachments.SelectedItems)
 					{
 						if(m_isNewCode)
 						{
 							file.Remove();
+							arrAttachments.Remove(file.Tag);
 						}
 						else if(m_isEditCode)
 						{
 							file.Remove();
-							string attachmentCodeDir	= GlobalStuff.AttachmentsDirectory + "\\" + tvCode.SelectedNode.Tag.ToString();
+							string attachmentCodeDir	= GlobalStuff.AttachmentsDirectory + "\\" + m_codeID;
 							string fileToDelete			= attachmentCodeDir + "\\" + file.Text;
 
 							FileInfo deleteFile			= new FileInfo(fileToDelete);
@@ -3021,7 +3024,7 @@ namespace iCode_Library.NET
 
 			catch(Exception error)
 			{
-				
+				MessageBox.Show(error.Message, "Failed to delete code category", MessageBoxButtons.OK, MessageBoxIcon.Error);
 			}
 		}
 
@@ -3277,12 +3280,12 @@ namespace iCode_Library.NET
 
 					// this splits if there are blanks in the line and return an array of string objects
 					// if there are no \t (blanks) then the function returns the same string with one element,
-					// however if there are blanks then it recreates the original string ignoring the first \t i.e. 2 elements!
+					// however if there are blanks then it recreates the original string ignoring a leading \t i.e. 2 elements!
 					string[] anySpaces			= anyBlanks.Split(line);
 
 					if(anySpaces.Length > 1)
 					{
-						for(int counter = 2; counter < anySpaces.Length; counter++)
+						for(int counter = anySpaces[0] == "" ? 2 : 0; counter < anySpaces.Length; counter++)
 						{
 							everyLine			+= anySpaces[counter];
 						}
@@ -3540,8 +3543,7 @@ namespace iCode_Library.NET
 					Cursor=Cursors.WaitCursor;
 					TreeNode tempNode					= e.Node;
 
-					// Because the current category is stored here, the Delete key in the tree
-					// deletes this one.
+					// The current category is stored here.
 					m_categoryID						= Convert.ToInt16(tempNode.Tag);
 					string categoryTitle				= tempNode.Text;
 					getCodesForCategory(m_categoryID);
@@ -3666,7 +3668,7 @@ namespace iCode_Library.NET
 			if (currentHeight < sendingTreeView.Height/2 && currentHeight > 0)
 			{
 				TreeNode currentNode = sendingTreeView.GetNodeAt(position.X, position.Y);
-				if (currentNode.NextVisibleNode != null)
+				if (currentNode != null && currentNode.NextVisibleNode != null)
 				{
 					currentNode.NextVisibleNode.EnsureVisible();
 				}
@@ -3675,7 +3677,7 @@ namespace iCode_Library.NET
 			if (currentHeight > sendingTreeView.Height/2 && currentHeight < sendingTreeView.Height) 
 			{
 				TreeNode currentNode			= sendingTreeView.GetNodeAt(position.X, position.Y);
-				if (currentNode.PrevVisibleNode != null)
+				if (currentNode != null && currentNode.PrevVisibleNode != null)
 				{
 					currentNode.PrevVisibleNode.EnsureVisible();
 				}
@@ -3685,9 +3687,10 @@ namespace iCode_Library.NET
 			Position.Y							= e.Y;
 			Position							= treeViewCodeExplorer.PointToClient(Position);
 			destinationNode						= treeViewCodeExplorer.GetNodeAt(Position);
-			// The node under the pointer is highlighted. oldNode remembers it, so the previous
-			// highlight can be reset on the next event.
-			destinationNode.BackColor			= Color.CadetBlue;
+			// The node under the pointer, if any, is highlighted. oldNode remembers it, so the
+			// previous highlight can be reset on the next event.
+			if(destinationNode != null)
+				destinationNode.BackColor		= Color.CadetBlue;
 			sourceNode.ForeColor				= Color.White;
 
 			if(oldNode != null && oldNode != destinationNode)
@@ -4281,6 +4284,9 @@ namespace iCode_Library.NET
 							{
 								BrowseForFolder dlg = new BrowseForFolder();
 								filePath = dlg.Show();
+								// A cancelled folder dialog exports nothing.
+								if(filePath == "")
+									break;
 								// The highlighting always uses the C# syntax file, whatever
 								// language the snippet is in.
 								Parser.ExportToHTML.exportToHTML(this.rtxtSyntax.Text, Application.StartupPath + "\\Syntax Files\\csharp.xml",filePath);
@@ -4453,14 +4459,16 @@ namespace iCode_Library.NET
 					// The path is joined directly to the file name, so it must end with a
 					// separator.
 					string dialogFilePath		= dlg.Show();
+					if(dialogFilePath == "")
+						return;
 
 					// don't care about whats in the tvcode's selected node because this method
 					// handles only edits
 					
 					foreach(ListViewItem item in listViewAttachments.SelectedItems)
 					{
-						int codeID		= Convert.ToInt16(tvCode.SelectedNode.Tag);
-						// Files are read from the folder of the entry selected in tvCode.
+						int codeID		= m_codeID;
+						// Files are read from the folder of the open entry.
 						FileInfo file	= new FileInfo(GlobalStuff.AttachmentsDirectory + "\\" + codeID + "\\" + item.Text);
 						file.CopyTo(dialogFilePath + item.Text, true);
 					}
@@ -4468,6 +4476,7 @@ namespace iCode_Library.NET
 				
 				catch(Exception error)
 				{
+					MessageBox.Show(error.Message, "Failed to save attachments", MessageBoxButtons.OK, MessageBoxIcon.Error);
 				}
 
 			}
@@ -4552,7 +4561,7 @@ namespace iCode_Library.NET
 		{
 			if(e.KeyCode == Keys.Delete)
 			{
-				deleteCodeCategory(m_categoryID);
+				mnuTreeViewDeleteCategory_Click(sender, e);
 			}
 
 		}
@@ -4561,7 +4570,7 @@ namespace iCode_Library.NET
 		{
 			if(e.KeyCode == Keys.Delete)
 			{
-				deleteCode(m_codeID);
+				mnuTreeViewDeleteCode_Click(sender, e);
 			}
 		}
 
@@ -4622,8 +4631,8 @@ namespace iCode_Library.NET
 			of.Filter				= "XML Files (*.xml)|*.xml";
 			of.Multiselect			= false;
 			of.Title				= "Select File to import";
-			of.ShowDialog();
-			// The file name is used even if the dialog was cancelled.
+			if(of.ShowDialog() != DialogResult.OK)
+				return;
 			ImportFromXML fromXML	= new ImportFromXML(of.FileName);
 			// newCode runs before the fields are filled, because it clears them. It also puts the
 			// form into the unsaved-new state, so the imported entry is saved as a new record.
@@ -4837,9 +4846,8 @@ namespace iCode_Library.NET
 			try
 			{
 				CompactDB cDb	= new CompactDB();
-				cDb.CompactDBAccess2000(dbDirectory, dbFile);
-
-				MessageBox.Show("Compacting the database complete", "Compacting complete", MessageBoxButtons.OK, MessageBoxIcon.Information);
+				if(cDb.CompactDBAccess2000(dbDirectory, dbFile))
+					MessageBox.Show("Compacting the database complete", "Compacting complete", MessageBoxButtons.OK, MessageBoxIcon.Information);
 			}
 
 			catch(Exception error)
