@@ -94,5 +94,19 @@ namespace iCodeLibrary.Tests
 				Assert.Contains("Could not add the category, make sure database is not corrupt or read-only", dialogs.Messages);
 			}
 		}
+
+		[Fact]
+		public void ACategoryWhoseIDsPass32767IsDeletedWhole()
+		{
+			Library.Reset();
+			CodeEngine engine = new CodeEngine();
+			engine.addCodeCategory(40000, 0, "Big");
+			engine.addCodeCategory(40001, 40000, "Sub");
+			engine.addCode(40002, 40000, "Far", "x++;", "today", "", 1, 1, "", "");
+			Assert.True(engine.deleteCodeCategory(40000));
+			Assert.Empty(subCategories(0));
+			Assert.Empty(subCategories(40000));
+			Assert.Empty(engine.getCode(40002).Tables[0].Rows);
+		}
 	}
 }
