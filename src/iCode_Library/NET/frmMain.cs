@@ -4467,9 +4467,8 @@ namespace iCode_Library.NET
 					
 					foreach(ListViewItem item in listViewAttachments.SelectedItems)
 					{
-						int codeID		= m_codeID;
 						// Files are read from the folder of the open entry.
-						FileInfo file	= new FileInfo(GlobalStuff.AttachmentsDirectory + "\\" + codeID + "\\" + item.Text);
+						FileInfo file	= new FileInfo(GlobalStuff.AttachmentsDirectory + "\\" + m_codeID + "\\" + item.Text);
 						file.CopyTo(dialogFilePath + item.Text, true);
 					}
 				}
