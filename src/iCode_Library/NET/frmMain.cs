@@ -184,8 +184,8 @@ namespace iCode_Library.NET
 		private System.Windows.Forms.MenuItem mnuToolsImportFromXML;
 		private System.Windows.Forms.ToolBarButton toolBarButtonExportToXML;
 		private System.Windows.Forms.ToolBarButton toolBarButtonImportFromXML;
-		private System.Windows.Forms.ToolBarButton toolBarButtonPlusOpacity;
 		private System.Windows.Forms.ToolBarButton toolBarButtonMinusOpacity;
+		private System.Windows.Forms.ToolBarButton toolBarButtonPlusOpacity;
 		private System.Windows.Forms.TabControl tabCode;
 		private System.Windows.Forms.TabPage tabText;
 		private System.Windows.Forms.Panel panelTextTab;
@@ -274,8 +274,8 @@ namespace iCode_Library.NET
 			this.toolBarButtonToHTML = new System.Windows.Forms.ToolBarButton();
 			this.toolBarButtonExportToXML = new System.Windows.Forms.ToolBarButton();
 			this.toolBarButtonImportFromXML = new System.Windows.Forms.ToolBarButton();
-			this.toolBarButtonPlusOpacity = new System.Windows.Forms.ToolBarButton();
 			this.toolBarButtonMinusOpacity = new System.Windows.Forms.ToolBarButton();
+			this.toolBarButtonPlusOpacity = new System.Windows.Forms.ToolBarButton();
 			this.toolBarButtonHelp = new System.Windows.Forms.ToolBarButton();
 			this.imageListToolBar = new System.Windows.Forms.ImageList(this.components);
 			this.splitterTop = new System.Windows.Forms.Splitter();
@@ -636,8 +636,8 @@ namespace iCode_Library.NET
 																						  this.toolBarButtonToHTML,
 																						  this.toolBarButtonExportToXML,
 																						  this.toolBarButtonImportFromXML,
-																						  this.toolBarButtonPlusOpacity,
 																						  this.toolBarButtonMinusOpacity,
+																						  this.toolBarButtonPlusOpacity,
 																						  this.toolBarButtonHelp});
 			this.toolBarTop.ButtonSize = new System.Drawing.Size(16, 16);
 			this.toolBarTop.ImageList = this.imageListToolBar;
@@ -736,15 +736,15 @@ namespace iCode_Library.NET
 			this.toolBarButtonImportFromXML.ImageIndex = 16;
 			this.toolBarButtonImportFromXML.Text = "Import From XML";
 			// 
-			// toolBarButtonPlusOpacity
-			// 
-			this.toolBarButtonPlusOpacity.ImageIndex = 17;
-			this.toolBarButtonPlusOpacity.Text = "Opacity--";
-			// 
 			// toolBarButtonMinusOpacity
 			// 
-			this.toolBarButtonMinusOpacity.ImageIndex = 21;
-			this.toolBarButtonMinusOpacity.Text = "Opacity++";
+			this.toolBarButtonMinusOpacity.ImageIndex = 17;
+			this.toolBarButtonMinusOpacity.Text = "Opacity--";
+			// 
+			// toolBarButtonPlusOpacity
+			// 
+			this.toolBarButtonPlusOpacity.ImageIndex = 21;
+			this.toolBarButtonPlusOpacity.Text = "Opacity++";
 			// 
 			// toolBarButtonHelp
 			// 
