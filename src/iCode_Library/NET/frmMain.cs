@@ -2144,9 +2144,7 @@ namespace iCode_Library.NET
 				txtCodeVersion.Text						= "1.0";
 				enableInputControls();
 
-				// Button index 1 is Save in toolBarTop's button order. Reordering the toolbar
-				// changes which button this enables.
-				toolBarTop.Buttons[1].Enabled			= true;
+				toolBarButtonSave.Enabled			= true;
 	
 				// This flag is set after clearAllFields, because that call resets all three state
 				// flags to false.
@@ -2221,7 +2219,7 @@ namespace iCode_Library.NET
 				{
 					objBusinessEngine.editCode(m_codeID, codeTitle, code, codeExample, codeVersion, authorID, description, keywords);
 					
-					toolBarTop.Buttons[1].Enabled			= false;
+					toolBarButtonSave.Enabled			= false;
 
 					m_isEditCode							= true;
 					m_isNewCode								= false;
@@ -2290,7 +2288,7 @@ namespace iCode_Library.NET
 								// entry appears in tvCode.
 								getCodesForCategory(Convert.ToInt16(treeViewCodeExplorer.SelectedNode.Tag));
 
-								toolBarTop.Buttons[1].Enabled			= false;
+								toolBarButtonSave.Enabled			= false;
 
 								m_isEditCode							= true;
 								m_isNewCode								= false;
@@ -2403,9 +2401,9 @@ namespace iCode_Library.NET
 						txtKeywords.Text		= keywords;
 						txtDescription.Text		= description;
 
-						statusBar.Panels[0].Text = "Code Title: "+ codeTitle;
+						statusBarPanelCodeTitle.Text = "Code Title: "+ codeTitle;
 						// The line count comes from the text just loaded into rtxtSyntax.
-						statusBar.Panels[2].Text = "Line Count "+rtxtSyntax.Lines.Length;
+						statusBarPanelLineCount.Text = "Line Count "+rtxtSyntax.Lines.Length;
 
 
 						// getting the attachments at the specified codeid folder
@@ -3341,7 +3339,7 @@ namespace iCode_Library.NET
 				if(!m_isNewCode && m_isEditCode)
 				{
 					m_isCodeChanged				= true;
-					toolBarTop.Buttons[1].Enabled		= true;
+					toolBarButtonSave.Enabled		= true;
 				}
 			}
 
@@ -4104,8 +4102,7 @@ namespace iCode_Library.NET
 
 		private void txtSearch_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
 		{
-			// Character 13 is Enter.
-			if(e.KeyChar == (char)13 )
+			if(e.KeyChar == (char)Keys.Enter)
 			{
 				search();
 			}
