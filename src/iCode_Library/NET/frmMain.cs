@@ -2189,7 +2189,7 @@ namespace iCode_Library.NET
 			{
 				string codeTitle			= txtCodeTitle.Text;
 				string code					= rtxtSyntax.Text;
-				string cDate				= System.DateTime.Today.ToLongDateString().ToString();
+				string cDate				= System.DateTime.Today.ToLongDateString();
 				string codeExample			= rtxtCodeExample.Text;
 
 				double codeVersion			= 0;
@@ -2236,8 +2236,6 @@ namespace iCode_Library.NET
 					TreeNode tempNode				= treeViewCodeExplorer.SelectedNode;
 					if(tempNode != null)
 					{
-						int parentID				= Convert.ToInt16(tempNode.Tag);
-
 						if(objBusinessEngine.isCodeDataValid(codeTitle, codeVersion, codeCategoryID, authorID))
 						{
 							DirectoryInfo attachmentFolder		= null;
@@ -2246,7 +2244,6 @@ namespace iCode_Library.NET
 							// if the arraylist count is not zero then there are attachments to store!
 							if(arrAttachments.Count != 0)
 							{
-								int itemCounter			= 0;
 								// The attachment folder is named after the next code ID, which is
 								// fetched again below for the insert. Both reads must return the
 								// same value, so the folder matches the saved record. For example,
@@ -2274,7 +2271,6 @@ namespace iCode_Library.NET
 									{
 										MessageBox.Show(error.Message);
 									}
-									itemCounter++;
 								}		
 							}
 							
@@ -3543,7 +3539,6 @@ namespace iCode_Library.NET
 
 					// The current category is stored here.
 					m_categoryID						= Convert.ToInt16(tempNode.Tag);
-					string categoryTitle				= tempNode.Text;
 					getCodesForCategory(m_categoryID);
 					// Selecting a category drops the open entry without the save prompt from
 					// isCodeChanged.
@@ -4274,8 +4269,6 @@ namespace iCode_Library.NET
 					case 12:
 						try
 						{
-							TreeNode gctn = this.tvCode.SelectedNode;
-							
 						DialogResult result = MessageBox.Show("This feature works only for c# at this moment, continue?", "Import To HTML", MessageBoxButtons.YesNo,MessageBoxIcon.Question);
 							if(result == DialogResult.Yes)
 							{

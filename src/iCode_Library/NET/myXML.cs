@@ -30,7 +30,7 @@ namespace iCode_Library.NET
                 {
                     if(elemList[i].ParentNode.Name == parentNode)
                     {
-                        return elemList[i].InnerText.ToString();
+                        return elemList[i].InnerText;
                     }
                 }
                 return "Node belonging to " + parentNode + " was not found in " + xmlFile; 
