@@ -1972,7 +1972,7 @@ namespace iCode_Library.NET
 					getBookmarks();
 				}
 
-				catch(Exception function3Error)
+				catch(Exception settingsError)
 				{
 					MessageBox.Show("Failed to load applciation settings", "Applications Settings", MessageBoxButtons.OK, MessageBoxIcon.Error);
 				}
@@ -2424,16 +2424,16 @@ namespace iCode_Library.NET
 							// list view's attachments addition
 							foreach(FileInfo file in fileArray)
 							{
-								ListViewItem lsitFile		= new ListViewItem(file.Name);
+								ListViewItem listFile		= new ListViewItem(file.Name);
 								long fileSize				= file.Length;
 								
 								// The size is shown in raw bytes with group separators. The
 								// "#,###,###" pattern prints nothing for a size of 0.
-								lsitFile.SubItems.Add(fileSize.ToString("#,###,###"));
-								lsitFile.SubItems.Add(file.CreationTime.ToShortDateString());
-								lsitFile.SubItems.Add(file.LastWriteTime.ToShortDateString());
+								listFile.SubItems.Add(fileSize.ToString("#,###,###"));
+								listFile.SubItems.Add(file.CreationTime.ToShortDateString());
+								listFile.SubItems.Add(file.LastWriteTime.ToShortDateString());
 							
-								listViewAttachments.Items.Add(lsitFile);
+								listViewAttachments.Items.Add(listFile);
 							}
 						}
 
@@ -2852,7 +2852,7 @@ namespace iCode_Library.NET
 					originalNode.ForeColor			= rNode.ForeColor;
 				}
 
-				catch(Exception function2Error)
+				catch(Exception nodeError)
 				{
 					MessageBox.Show("Failed selecting node", "Unknown Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
 				}
@@ -2875,7 +2875,7 @@ namespace iCode_Library.NET
 					}
 				}
 				
-				catch(Exception function1Error)
+				catch(Exception languagesError)
 				{
 					MessageBox.Show("Could not load the languages, please restart the application", "Unknown Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
 				}
@@ -3699,8 +3699,8 @@ namespace iCode_Library.NET
 		{
 			try
 			{
-				string test						= e.Item.ToString();
-				DoDragDrop(test, DragDropEffects.Move|DragDropEffects.Copy);
+				string itemText					= e.Item.ToString();
+				DoDragDrop(itemText, DragDropEffects.Move|DragDropEffects.Copy);
 			}
 
 			catch(Exception error)
@@ -3833,7 +3833,7 @@ namespace iCode_Library.NET
 			paste();
 		}
 
-		private void mnuSyntaxEidotrCopy_Click(object sender, System.EventArgs e)
+		private void mnuSyntaxEditorCopy_Click(object sender, System.EventArgs e)
 		{
 			copy();
 		}
@@ -4083,8 +4083,8 @@ namespace iCode_Library.NET
 		{
 			try
 			{
-				string test						= e.Item.ToString();
-				DoDragDrop(test, DragDropEffects.Move|DragDropEffects.Copy);
+				string itemText					= e.Item.ToString();
+				DoDragDrop(itemText, DragDropEffects.Move|DragDropEffects.Copy);
 			}
 
 			catch(Exception error)
@@ -4320,9 +4320,9 @@ namespace iCode_Library.NET
 						break;
 					case 17:
 						{
-							string iPath = GlobalStuff.ProgramDirectory + "\\iCodeLibrary.chm";
+							string helpFilePath = GlobalStuff.ProgramDirectory + "\\iCodeLibrary.chm";
 							
-							System.Diagnostics.Process.Start(iPath);
+							System.Diagnostics.Process.Start(helpFilePath);
 						}
 						break;
 
@@ -4799,10 +4799,10 @@ namespace iCode_Library.NET
 			try
 			{
 				TreeNode tn				= treeViewCodeExplorer.SelectedNode;
-				int test				= Convert.ToInt16(tn.Tag);
+				int categoryID		= Convert.ToInt16(tn.Tag);
 
 				// Tag 0 is the root, whose title cannot be edited.
-				if(test>0)
+				if(categoryID>0)
 				{
 					tn.BeginEdit();
 				}
@@ -4820,9 +4820,9 @@ namespace iCode_Library.NET
 
 		private void mnuHelpHelp_Click(object sender, System.EventArgs e)
 		{
-			string iPath = GlobalStuff.ProgramDirectory + "\\iCodeLibrary.chm";
+			string helpFilePath = GlobalStuff.ProgramDirectory + "\\iCodeLibrary.chm";
 							
-			System.Diagnostics.Process.Start(iPath);
+			System.Diagnostics.Process.Start(helpFilePath);
 		}
 
 		/// <summary>
