@@ -2,8 +2,6 @@ using System;
 using System.IO;
 using System.Windows.Forms;
 
-using Parser;
-
 namespace Parser
 {
     /// <summary>
@@ -46,8 +44,7 @@ namespace Parser
                 //this is normal string
                 if(type=="Parser.kovString")
                 {
-                    kovString tok = new kovString();
-                    tok=(kovString)(parser.arrTokenList[i]);
+                    kovString tok = (kovString)parser.arrTokenList[i];
 
                     String tmpStr=  tok.getValue();
 
@@ -79,8 +76,7 @@ namespace Parser
                 //this is keyword
                 else if(type=="Parser.kovKeywords")
                 {
-                    kovKeywords tok = new kovKeywords();
-                    tok=(kovKeywords)(parser.arrTokenList[i]);
+                    kovKeywords tok = (kovKeywords)parser.arrTokenList[i];
 
                     string str = tok.getValue();
                     // Keywords are blue, delimiters black, comments green and XML comments gray.
@@ -90,15 +86,13 @@ namespace Parser
                 //this is delimeter
                 else if(type=="Parser.kovDelimeter")
                 {
-                    kovDelimeter tok = new kovDelimeter();
-                    tok=(kovDelimeter)(parser.arrTokenList[i]);
+                    kovDelimeter tok = (kovDelimeter)parser.arrTokenList[i];
                     // Escaped as in text, so '<' and '>' are not read as tags.
                     docContent = docContent + "<FONT COLOR = BLACK>" + tok.getValue().Replace("<","&lt;").Replace(">","&gt;") +"</FONT>";
                 }
 
                 else if (type == "Parser.kovComment"){
-                    kovComment tok = new kovComment();
-                    tok = (kovComment)(parser.arrTokenList[i]);
+                    kovComment tok = (kovComment)parser.arrTokenList[i];
                     
                     string tmpStr = tok.getValue();
                     tmpStr = tmpStr.Replace("<", "&lt;");
@@ -122,8 +116,7 @@ namespace Parser
                 //this is XMLComment
                 else if(type=="Parser.kovXMLComment")
                 {
-                    kovXMLComment tok = new kovXMLComment();
-                    tok=(kovXMLComment)(parser.arrTokenList[i]);
+                    kovXMLComment tok = (kovXMLComment)parser.arrTokenList[i];
 
                     string tmpStr=tok.getValue();
                     tmpStr=tmpStr.Replace("<","&lt;");

@@ -2,8 +2,6 @@ using System;
 using System.IO;
 using System.Windows.Forms;
 
-using Parser;
-
 namespace Parser
 {
     /// <summary>
@@ -39,8 +37,7 @@ namespace Parser
                 //this is normal string
                 if (type == "Parser.kovString")
                 {
-                    kovString tok = new kovString();
-                    tok = (kovString)(parser.arrTokenList[i]);
+                    kovString tok = (kovString)parser.arrTokenList[i];
                     String tmpStr = tok.getValue();
                     // Escaped so that braces and backslashes in code are not read as RTF control
                     // text.
@@ -61,8 +58,7 @@ namespace Parser
                 //this is keyword
                 else if (type == "Parser.kovKeywords")
                 {
-                    kovKeywords tok = new kovKeywords();
-                    tok = (kovKeywords)(parser.arrTokenList[i]);
+                    kovKeywords tok = (kovKeywords)parser.arrTokenList[i];
                     string str = tok.getValue()+"\\cf0";
                     // Keywords are written in colour 1 and then reset to the default colour 0.
                     docContent = docContent + "\\cf1" + str + "\\cf0";
@@ -71,8 +67,7 @@ namespace Parser
                 //this is delimeter
                 else if (type == "Parser.kovDelimeter")
                 {
-                    kovDelimeter tok = new kovDelimeter();
-                    tok = (kovDelimeter)(parser.arrTokenList[i]);
+                    kovDelimeter tok = (kovDelimeter)parser.arrTokenList[i];
                     string tmpStr = tok.getValue();
                     tmpStr = parseRTF( tmpStr );
                     // A delimiter that is a single space is written as two spaces.
@@ -85,8 +80,7 @@ namespace Parser
 
                 else if (type == "Parser.kovComment")
                 {
-                    kovComment tok = new kovComment();
-                    tok = (kovComment)(parser.arrTokenList[i]);
+                    kovComment tok = (kovComment)parser.arrTokenList[i];
                     string tmpStr = tok.getValue();
                     tmpStr = parseRTF(tmpStr);
                     char[] tmpChars = tmpStr.ToCharArray();
@@ -103,8 +97,7 @@ namespace Parser
                 //this is XMLComment
                 else if (type == "Parser.kovXMLComment")
                 {
-                    kovXMLComment tok = new kovXMLComment();
-                    tok = (kovXMLComment)(parser.arrTokenList[i]);
+                    kovXMLComment tok = (kovXMLComment)parser.arrTokenList[i];
                     string tmpStr = tok.getValue();
                     tmpStr = parseRTF(tmpStr);
                     char[] tmpChars = tmpStr.ToCharArray();
@@ -158,8 +151,7 @@ namespace Parser
                 //this is normal string
                 if (type == "Parser.kovString")
                 {
-                    kovString tok = new kovString();
-                    tok = (kovString)(parser.arrTokenList[i]);
+                    kovString tok = (kovString)parser.arrTokenList[i];
                     String tmpStr = tok.getValue();
                     tmpStr = parseRTF(tmpStr);
                     char[] tmpChars = tmpStr.ToCharArray();
@@ -175,8 +167,7 @@ namespace Parser
                 //this is keyword
                 else if (type == "Parser.kovKeywords")
                 {
-                    kovKeywords tok = new kovKeywords();
-                    tok = (kovKeywords)(parser.arrTokenList[i]);
+                    kovKeywords tok = (kovKeywords)parser.arrTokenList[i];
                     string str = tok.getValue()+"\\cf0";
                     docContent = docContent + "\\cf1" + str + "\\cf0";
                 }
@@ -184,8 +175,7 @@ namespace Parser
                 //this is delimeter
                 else if (type == "Parser.kovDelimeter")
                 {
-                    kovDelimeter tok = new kovDelimeter();
-                    tok = (kovDelimeter)(parser.arrTokenList[i]);
+                    kovDelimeter tok = (kovDelimeter)parser.arrTokenList[i];
                     string tmpStr = tok.getValue();
                     tmpStr = parseRTF( tmpStr );
                     if( tmpStr == " " )
@@ -197,8 +187,7 @@ namespace Parser
 
                 else if (type == "Parser.kovComment")
                 {
-                    kovComment tok = new kovComment();
-                    tok = (kovComment)(parser.arrTokenList[i]);
+                    kovComment tok = (kovComment)parser.arrTokenList[i];
                     string tmpStr = tok.getValue();
                     tmpStr = parseRTF(tmpStr);
                     char[] tmpChars = tmpStr.ToCharArray();
@@ -214,8 +203,7 @@ namespace Parser
                 //this is XMLComment
                 else if (type == "Parser.kovXMLComment")
                 {
-                    kovXMLComment tok = new kovXMLComment();
-                    tok = (kovXMLComment)(parser.arrTokenList[i]);
+                    kovXMLComment tok = (kovXMLComment)parser.arrTokenList[i];
                     string tmpStr = tok.getValue();
                     tmpStr = parseRTF(tmpStr);
                     char[] tmpChars = tmpStr.ToCharArray();
