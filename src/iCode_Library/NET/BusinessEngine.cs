@@ -49,11 +49,8 @@ namespace iCode_Library.NET
 		{
 			try
 			{
-				DataSet ds = new DataSet();
-			
-				// The empty DataSet made above is discarded. Null is returned when the query
-				// throws.
-				ds = objCodeEngine.getSubCategories(parentCategoryID);
+				// Null is returned when the query throws.
+				DataSet ds = objCodeEngine.getSubCategories(parentCategoryID);
 				
 				return ds;
 			}
@@ -71,9 +68,7 @@ namespace iCode_Library.NET
 		{
 			try
 			{
-				DataSet ds = new DataSet();
-			
-				ds = objCodeEngine.getAllLanguages();
+				DataSet ds = objCodeEngine.getAllLanguages();
 
 				return ds;
 			}
@@ -93,9 +88,7 @@ namespace iCode_Library.NET
 		{
 			try
 			{
-				DataSet ds = new DataSet();
-			
-				ds = objCodeEngine.getAllTopCodeCategories(LanguageID);
+				DataSet ds = objCodeEngine.getAllTopCodeCategories(LanguageID);
 
 				return ds;
 			}
@@ -114,8 +107,7 @@ namespace iCode_Library.NET
 		{
 			try
 			{
-				DataSet ds = new DataSet();
-				ds = objCodeEngine.getCodesForCategory(categoryID);
+				DataSet ds = objCodeEngine.getCodesForCategory(categoryID);
 
 				return ds;
 			}
@@ -581,10 +573,9 @@ namespace iCode_Library.NET
 		{
 			try
 			{
-				DataSet ds = new DataSet();
 				// The query sorts by ID in descending order, so row 0 holds the highest ID. An
 				// empty table gives ID 1.
-				ds = objCodeEngine.getLastCodeCategoryID();
+				DataSet ds = objCodeEngine.getLastCodeCategoryID();
 
 				if(ds.Tables[0].Rows.Count == 0)
 				{
@@ -615,8 +606,7 @@ namespace iCode_Library.NET
 		{
 			try
 			{
-				DataSet ds = new DataSet();
-				ds = objCodeEngine.getLastCodeID();
+				DataSet ds = objCodeEngine.getLastCodeID();
 
 				if(ds.Tables[0].Rows.Count == 0)
 				{

@@ -43,9 +43,7 @@ namespace iCode_Library.NET
 			{
 				// Languages are stored as top-level categories, meaning rows whose parent is 0.
 				SQL = "SELECT * FROM Categories WHERE CategoryParentID = 0 ORDER BY CategoryID ";
-				DataSet ds = new DataSet();
-			
-				ds = objDBUtility.SQLGetDataSet(SQL);
+				DataSet ds = objDBUtility.SQLGetDataSet(SQL);
 
 				return ds;
 			}
@@ -66,8 +64,7 @@ namespace iCode_Library.NET
 			try
 			{
 				SQL = "SELECT * FROM Categories WHERE LanguageID = " + LanguageID + " AND CategoryParentID = 0 ORDER BY CategoryID";
-				DataSet ds = new DataSet();
-				ds = objDBUtility.SQLGetDataSet(SQL);
+				DataSet ds = objDBUtility.SQLGetDataSet(SQL);
 				
 				return ds;
 			}
@@ -88,8 +85,7 @@ namespace iCode_Library.NET
 			try
 			{
 				SQL = "SELECT * FROM Categories WHERE CategoryParentID = " + parentCategoryID + " ORDER BY CategoryID";
-				DataSet ds = new DataSet();
-				ds = objDBUtility.SQLGetDataSet(SQL);
+				DataSet ds = objDBUtility.SQLGetDataSet(SQL);
 				
 				return ds;
 			}
@@ -109,8 +105,7 @@ namespace iCode_Library.NET
 			try
 			{
 				SQL = "SELECT CodeTitle, CodeID FROM  Code WHERE CategoryID = " + categoryID + " ORDER BY CodeTitle";
-				DataSet ds = new DataSet();
-				ds = objDBUtility.SQLGetDataSet(SQL);
+				DataSet ds = objDBUtility.SQLGetDataSet(SQL);
 				
 
 				return ds;
@@ -369,8 +364,7 @@ namespace iCode_Library.NET
 			//EXPLORE ALL THE CODES IN THIS CATEGORY
 			//DELETE ALL THE FOLDERS INCLUDING FILES IN THEM
 			SQL = "SELECT CodeID FROM Code WHERE CategoryID = " + categoryID;
-			DataSet ds = new DataSet();
-			ds = objDBUtility.SQLGetDataSet(SQL);
+			DataSet ds = objDBUtility.SQLGetDataSet(SQL);
 
 			// deleteCode runs for each code so that its attachment folder is removed too, which a
 			// bare DELETE would not do.
@@ -419,8 +413,7 @@ namespace iCode_Library.NET
 			{
 				// All IDs come back in descending order, and the caller reads only the first row.
 				SQL = "SELECT CodeID FROM Code ORDER BY CodeID DESC";
-				DataSet ds = new DataSet();
-				ds = objDBUtility.SQLGetDataSet(SQL);
+				DataSet ds = objDBUtility.SQLGetDataSet(SQL);
 				
 				return ds;
 			}
@@ -440,8 +433,7 @@ namespace iCode_Library.NET
 			try
 			{
 				SQL = "SELECT CategoryID FROM Categories ORDER BY CategoryID DESC";
-				DataSet ds = new DataSet();
-				ds = objDBUtility.SQLGetDataSet(SQL);
+				DataSet ds = objDBUtility.SQLGetDataSet(SQL);
 				
 				return ds;
 			}
